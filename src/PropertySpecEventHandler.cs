@@ -1,0 +1,9 @@
+using System;
+
+namespace DrareDor
+{   
+    /// <summary>
+    /// Delegate for property specification event.
+    /// </summary>
+    public delegate void PropertySpecEventHandler(object sender, PropertySpecEventArgs e);
+}

@@ -2165,7 +2165,7 @@ namespace DrareDor
 					if (sconn.userProtocol[i] == "HTTP")
 					{
 						if (dport == Convert.ToDouble(sconn.userPort[i])) request = true;
-						else if (dport == Convert.ToDouble(sconn.userPort[i])) response = true;
+						else if (sport == Convert.ToDouble(sconn.userPort[i])) response = true;
 					}
 				}
 

@@ -97,7 +97,7 @@ namespace DrareDor
     {
       public const int HEADERSIZE = 14;
       public UInt32 ts_delta_lo; // since file header, us, 32 bit part
-      public UInt32 ts_delta_hi; // since file header, us, 8 bit part
+      public UInt32 ts_delta_hi; // since file header, us, high 32 bit part
       public UInt32 orilen; // length of frame, not necessarily included frame length
       public UInt32 incl_len; // captured length
     }
@@ -304,7 +304,7 @@ namespace DrareDor
         _frame.data = ReadAvailableBytes(_br, _frame.dataSize);
 
         _lTimeLastPacket = _lCurrentTime;
-        _lCurrentTime = (Convert.ToUInt64(_frame.frameHeader.ts_delta_hi) << 8) + _frame.frameHeader.ts_delta_lo; // us since global header timestamp
+        _lCurrentTime = (Convert.ToUInt64(_frame.frameHeader.ts_delta_hi) << 32) + _frame.frameHeader.ts_delta_lo; // us since global header timestamp
         // The first frame fixes the base time: the header timestamp plus this frame's offset in
         // whole milliseconds. Integer division drops the rest, so 2500 us adds 2 ms. Its delta
         // stays 0. Later frames get their gap from the previous frame, rounded to milliseconds.

@@ -1,0 +1,136 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DrareDor
+{
+	/// <summary>
+	/// Adds an end-user connection to a scenario (connection null) or edits the named one, saved
+	/// through cSettings once check accepts it.
+	/// </summary>
+	public class fPredictItem : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.TextBox txtConnection;
+		private System.Windows.Forms.TextBox txtBandwidth;
+		private System.Windows.Forms.TextBox txtLatency;
+		private System.Windows.Forms.TextBox txtUtilization;
+		private System.Windows.Forms.Button btnSave;
+		private System.Windows.Forms.Button btnCancel;
+
+		// *** USE RESOURCE MANAGER FOR ALL STRINGS
+		System.Resources.ResourceManager resx = DrareDor.Properties.Resources.ResourceManager;
+
+		string scenario;
+		// null when adding
+		string connection;
+
+		// constructor
+		public fPredictItem(string scenario, string connection)
+		{
+			this.scenario = scenario;
+			this.connection = connection;
+			InitializeComponent();
+
+			//## Fill in the connection being edited
+			if (connection != null)
+				using (DataSet ds = new cSettings().getDataSet())
+					foreach (DataRow row in ds.Tables["scenarios"].Select("name = '" + scenario.Replace("'", "''") + "' AND connection = '" + connection.Replace("'", "''") + "'"))
+					{
+						txtConnection.Text = row["connection"].ToString();
+						txtBandwidth.Text = row["bandwidth"].ToString();
+						txtLatency.Text = row["latency"].ToString();
+						txtUtilization.Text = row["utilization"].ToString();
+					}
+		}
+
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			this.txtConnection = addField(0, "RES_0652");
+			this.txtBandwidth = addField(1, "RES_0653");
+			this.txtLatency = addField(2, "RES_0654");
+			this.txtUtilization = addField(3, "RES_0655");
+			this.btnSave = new System.Windows.Forms.Button();
+			this.btnSave.Location = new System.Drawing.Point(168, 128);
+			this.btnSave.Size = new System.Drawing.Size(88, 24);
+			this.btnSave.Text = resx.GetString("RES_0656");
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+			this.btnCancel = new System.Windows.Forms.Button();
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.Location = new System.Drawing.Point(264, 128);
+			this.btnCancel.Size = new System.Drawing.Size(88, 24);
+			this.btnCancel.Text = resx.GetString("RES_0657");
+			this.Controls.Add(this.btnSave);
+			this.Controls.Add(this.btnCancel);
+			this.AcceptButton = this.btnSave;
+			this.CancelButton = this.btnCancel;
+			this.ClientSize = new System.Drawing.Size(364, 164);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = resx.GetString(connection == null ? "RES_0701" : "RES_0702");
+			this.ResumeLayout(false);
+		}
+
+		// A label and its text box on the given row.
+		private TextBox addField(int row, string key)
+		{
+			Label label = new Label();
+			label.Location = new Point(12, 15 + row * 28);
+			label.Size = new Size(140, 20);
+			label.Text = resx.GetString(key);
+			TextBox box = new TextBox();
+			box.Location = new Point(152, 12 + row * 28);
+			box.Size = new Size(200, 20);
+			this.Controls.Add(label);
+			this.Controls.Add(box);
+			return box;
+		}
+
+		private void btnSave_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				string refusal = check();
+				if (refusal != null)
+				{
+					MessageBox.Show(this, resx.GetString(refusal), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
+				cSettings cls = new cSettings();
+				cls.saveUserConnection(scenario, txtConnection.Text.Trim(), Convert.ToInt32(txtBandwidth.Text), Convert.ToInt32(txtLatency.Text), Convert.ToInt32(txtUtilization.Text), connection);
+				cls = null;
+				this.DialogResult = DialogResult.OK;
+			}
+			catch (Exception fe)
+			{
+				MessageBox.Show(fe.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+			}
+		}
+
+		/// <summary>
+		/// The key of the message refusing the input, or null when it can be saved: an empty name,
+		/// the name of another connection of the scenario, or a value that is not a whole number
+		/// above zero.
+		/// </summary>
+		private string check()
+		{
+			string name = txtConnection.Text.Trim();
+			if (name.Length == 0)
+				return "RES_0670";
+			// Select compares without case, so the edited row itself matches its own name in any case.
+			if (string.Compare(name, connection, true) != 0)
+				using (DataSet ds = new cSettings().getDataSet())
+					if (ds.Tables["scenarios"].Select("name = '" + scenario.Replace("'", "''") + "' AND connection = '" + name.Replace("'", "''") + "'").Length > 0)
+						return "RES_0672";
+			int value;
+			foreach (TextBox box in new TextBox[] { txtBandwidth, txtLatency, txtUtilization })
+				if (!int.TryParse(box.Text, out value) || value <= 0)
+					return "RES_0673";
+			return null;
+		}
+	}
+}

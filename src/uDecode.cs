@@ -412,7 +412,7 @@ namespace DrareDor
                 {
                     // The text must parse as a date under invariant culture before it goes in as a
                     // quoted literal.
-                    if (IsDate(txtCriteria.Text)) { criteria = "arrival_time " + cboOperator.Text + " '" + escapeFilter(txtCriteria.Text) + "'"; } else { return; }
+                    if (IsDate(txtCriteria.Text)) { criteria = "start_time " + cboOperator.Text + " '" + escapeFilter(txtCriteria.Text) + "'"; } else { return; }
                 }
                 else if (cboColumn.Text == resx.GetString("RES_0207"))
                 {

@@ -9,8 +9,6 @@ using C1.Win.C1Chart;
 using C1.Win.C1Sizer;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using Common;
-using DAO;
 
 namespace DrareDor
 {

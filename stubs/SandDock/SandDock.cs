@@ -1,0 +1,72 @@
+// Stand-in for TD.SandDock (Divelements SandDock), written from fMain's calls: each document is a
+// tab of one TabControl that fills the manager's DockSystemContainer.
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TD.SandDock
+{
+	public class SandDockManager : Component
+	{
+		private TabControl tabs;
+
+		public Control DockSystemContainer { get; set; }
+		public Form OwnerForm { get; set; }
+
+		// A fresh array each time, so closing documents while walking it is safe.
+		public DockControl[] Documents
+		{
+			get { return tabs == null ? new DockControl[0] : tabs.TabPages.Cast<DockControl>().ToArray(); }
+		}
+
+		internal void Open(DockControl document)
+		{
+			if (tabs == null)
+			{
+				tabs = new TabControl();
+				tabs.Dock = DockStyle.Fill;
+				DockSystemContainer.Controls.Add(tabs);
+			}
+			tabs.TabPages.Add(document);
+			tabs.SelectedTab = document;
+			tabs.Visible = true;
+		}
+
+		internal void Close(DockControl document)
+		{
+			tabs.TabPages.Remove(document);
+			document.Dispose();
+			tabs.Visible = tabs.TabPages.Count > 0;
+		}
+	}
+
+	public class DockControl : TabPage
+	{
+		private SandDockManager manager;
+
+		protected DockControl(SandDockManager manager, Control control, string text)
+		{
+			this.manager = manager;
+			Text = text;
+			control.Dock = DockStyle.Fill;
+			Controls.Add(control);
+		}
+
+		public void OpenDocked()
+		{
+			manager.Open(this);
+		}
+
+		public void Close()
+		{
+			manager.Close(this);
+		}
+	}
+
+	public class TabbedDocument : DockControl
+	{
+		public TabbedDocument(SandDockManager manager, Control control, string text) : base(manager, control, text)
+		{
+		}
+	}
+}

@@ -588,12 +588,12 @@ namespace DrareDor
 				foreach(DataRowView drv in dv)
 				{
 					i ++;
-					// Each address is kept once, in order of first appearance. The trailing comma
-					// marks the end of an entry in the list.
-					if(!cString.Contains(drv["ip1"].ToString() + ","))
+					// Each address is kept once, in order of first appearance. Commas mark both
+					// ends of an entry in the list.
+					if(!("," + cString).Contains("," + drv["ip1"].ToString() + ","))
 						cString = cString + drv["ip1"].ToString() + ",";
 
-					if(!cString.Contains(drv["ip2"].ToString() + ","))
+					if(!("," + cString).Contains("," + drv["ip2"].ToString() + ","))
 						cString = cString + drv["ip2"].ToString() + ",";
 
 				}

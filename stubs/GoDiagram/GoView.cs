@@ -44,13 +44,7 @@ namespace Northwoods.Go
 		/// <summary>Puts a picture of the document, at the view's size, on the clipboard.</summary>
 		public void CopyToClipboard(GoDocument doc)
 		{
-			Bitmap picture = new Bitmap(Width, Height);
-			using (Graphics g = Graphics.FromImage(picture))
-			{
-				g.Clear(BackColor);
-				doc.Paint(g, Font);
-			}
-			Clipboard.SetImage(picture);
+			Clipboard.SetImage(Picture(doc));
 		}
 
 		public void Print()
@@ -68,7 +62,8 @@ namespace Northwoods.Go
 				dialog.ShowDialog();
 		}
 
-		// One page: the diagram inside the margins, shrunk if the view is larger than they are.
+		// One page: the picture of the diagram inside the margins, shrunk if it is larger than they
+		// are. (A picture, because Mono misplaces text drawn through a transform on a printer.)
 		private PrintDocument PrintDocument()
 		{
 			PrintDocument pd = new PrintDocument();
@@ -76,11 +71,20 @@ namespace Northwoods.Go
 			{
 				Rectangle m = e.MarginBounds;
 				float scale = Math.Min(1f, Math.Min((float)m.Width / Width, (float)m.Height / Height));
-				e.Graphics.TranslateTransform(m.Left, m.Top);
-				e.Graphics.ScaleTransform(scale, scale);
-				Document.Paint(e.Graphics, Font);
+				e.Graphics.DrawImage(Picture(Document), m.Left, m.Top, Width * scale, Height * scale);
 			};
 			return pd;
+		}
+
+		private Bitmap Picture(GoDocument doc)
+		{
+			Bitmap picture = new Bitmap(Width, Height);
+			using (Graphics g = Graphics.FromImage(picture))
+			{
+				g.Clear(BackColor);
+				doc.Paint(g, Font);
+			}
+			return picture;
 		}
 	}
 

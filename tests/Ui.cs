@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DrareDor.Tests
+{
+	/// <summary>
+	/// Runs the program's forms in a test: reaches their private handlers, and closes each
+	/// message box they show (keeping its text), so a box never blocks a test.
+	/// </summary>
+	static class Ui
+	{
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		public static object Call(object o, string method, params object[] args)
+		{
+			return o.GetType().GetMethod(method, Any).Invoke(o, args);
+		}
+
+		public static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, Any).GetValue(o);
+		}
+
+		/// <summary>The texts of the message boxes shown while action ran, in order.</summary>
+		public static List<string> Messages(Action action)
+		{
+			List<string> texts = new List<string>();
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form f in new List<Form>(Forms()))
+					{
+						if (f.GetType().Name == "MessageBoxForm")
+						{
+							texts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+							f.Close();
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return texts;
+		}
+
+		static IEnumerable<Form> Forms()
+		{
+			foreach (Form f in Application.OpenForms) yield return f;
+		}
+
+		/// <summary>The main window, created, loaded and shown, as Program.Main starts it.</summary>
+		public static fMain Start()
+		{
+			fMain main = new fMain();
+			main.Show();
+			Application.DoEvents();
+			return main;
+		}
+
+		/// <summary>
+		/// Imports the files through fMain's own path (decodeFiles, which openFiles and a drop run on
+		/// a worker thread), here on the test's thread, then lets the window catch up.
+		/// </summary>
+		public static void Import(fMain main, params string[] files)
+		{
+			Singleton.GetSingleton().impFilenames = files;
+			Call(main, "decodeFiles");
+			Application.DoEvents();
+		}
+	}
+}

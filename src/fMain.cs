@@ -201,6 +201,7 @@ namespace DrareDor
                         break;
                     case "window":
                         //## Window Coordinates
+                        this.StartPosition = FormStartPosition.Manual; // else Mono centres the window after Load
                         this.Top = cSettings.loadWindow("top");
                         this.Left = cSettings.loadWindow("left");
                         this.Width = cSettings.loadWindow("width");

@@ -33,6 +33,8 @@ namespace DrareDor.Tests
 			DataTable segments = Singleton.GetSingleton().ds.Tables["maptest.pcap_segments"];
 
 			//## Open the map of the whole capture, then switch the metric to round trips
+			TreeView tree = Ui.Field<TreeView>(main, "tvCaptures");
+			tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "maptest.pcap");
 			Assert.Empty(Ui.Messages(() => Ui.Call(main, "tab_Map")));
 			uMap map = (uMap)Ui.Field<TD.SandDock.SandDockManager>(main, "sandDockManager1").Documents.Last().Controls[0];
 			Timer timer = Ui.Field<Timer>(map, "timerDraw");

@@ -7,14 +7,17 @@ namespace DrareDor
 {
 	/// <summary>
 	/// Adds an end-user connection to a scenario (connection null) or edits the named one, saved
-	/// through cSettings once check accepts it.
+	/// through cSettings once check accepts it. With no scenario it asks for a new scenario's name
+	/// too (fPredictScenario).
 	/// </summary>
 	public class fPredictItem : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.TextBox txtConnection;
-		private System.Windows.Forms.TextBox txtBandwidth;
-		private System.Windows.Forms.TextBox txtLatency;
-		private System.Windows.Forms.TextBox txtUtilization;
+		// null unless a new scenario is named here
+		protected System.Windows.Forms.TextBox txtScenario;
+		protected System.Windows.Forms.TextBox txtConnection;
+		protected System.Windows.Forms.TextBox txtBandwidth;
+		protected System.Windows.Forms.TextBox txtLatency;
+		protected System.Windows.Forms.TextBox txtUtilization;
 		private System.Windows.Forms.Button btnSave;
 		private System.Windows.Forms.Button btnCancel;
 
@@ -47,31 +50,35 @@ namespace DrareDor
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
-			this.txtConnection = addField(0, "RES_0652");
-			this.txtBandwidth = addField(1, "RES_0653");
-			this.txtLatency = addField(2, "RES_0654");
-			this.txtUtilization = addField(3, "RES_0655");
+			int row = 0;
+			if (scenario == null)
+				this.txtScenario = addField(row++, "RES_0651");
+			this.txtConnection = addField(row++, "RES_0652");
+			this.txtBandwidth = addField(row++, "RES_0653");
+			this.txtLatency = addField(row++, "RES_0654");
+			this.txtUtilization = addField(row++, "RES_0655");
+			int top = 16 + row * 28;
 			this.btnSave = new System.Windows.Forms.Button();
-			this.btnSave.Location = new System.Drawing.Point(168, 128);
+			this.btnSave.Location = new System.Drawing.Point(168, top);
 			this.btnSave.Size = new System.Drawing.Size(88, 24);
 			this.btnSave.Text = resx.GetString("RES_0656");
 			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(264, 128);
+			this.btnCancel.Location = new System.Drawing.Point(264, top);
 			this.btnCancel.Size = new System.Drawing.Size(88, 24);
 			this.btnCancel.Text = resx.GetString("RES_0657");
 			this.Controls.Add(this.btnSave);
 			this.Controls.Add(this.btnCancel);
 			this.AcceptButton = this.btnSave;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(364, 164);
+			this.ClientSize = new System.Drawing.Size(364, top + 36);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = resx.GetString(connection == null ? "RES_0701" : "RES_0702");
+			this.Text = resx.GetString(scenario == null ? "RES_0650" : connection == null ? "RES_0701" : "RES_0702");
 			this.ResumeLayout(false);
 		}
 
@@ -90,7 +97,7 @@ namespace DrareDor
 			return box;
 		}
 
-		private void btnSave_Click(object sender, System.EventArgs e)
+		protected void btnSave_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -101,7 +108,7 @@ namespace DrareDor
 					return;
 				}
 				cSettings cls = new cSettings();
-				cls.saveUserConnection(scenario, txtConnection.Text.Trim(), Convert.ToInt32(txtBandwidth.Text), Convert.ToInt32(txtLatency.Text), Convert.ToInt32(txtUtilization.Text), connection);
+				cls.saveUserConnection(scenarioName(), txtConnection.Text.Trim(), Convert.ToInt32(txtBandwidth.Text), Convert.ToInt32(txtLatency.Text), Convert.ToInt32(txtUtilization.Text), connection);
 				cls = null;
 				this.DialogResult = DialogResult.OK;
 			}
@@ -111,21 +118,31 @@ namespace DrareDor
 			}
 		}
 
+		private string scenarioName()
+		{
+			return txtScenario == null ? scenario : txtScenario.Text.Trim();
+		}
+
 		/// <summary>
-		/// The key of the message refusing the input, or null when it can be saved: an empty name,
-		/// the name of another connection of the scenario, or a value that is not a whole number
-		/// above zero.
+		/// The key of the message refusing the input, or null when it can be saved: a new scenario
+		/// name that is empty or already taken, an empty connection name, the name of another
+		/// connection of the scenario, or a value that is not a whole number above zero.
 		/// </summary>
-		private string check()
+		protected string check()
 		{
 			string name = txtConnection.Text.Trim();
-			if (name.Length == 0)
-				return "RES_0670";
-			// Select compares without case, so the edited row itself matches its own name in any case.
-			if (string.Compare(name, connection, true) != 0)
-				using (DataSet ds = new cSettings().getDataSet())
-					if (ds.Tables["scenarios"].Select("name = '" + scenario.Replace("'", "''") + "' AND connection = '" + name.Replace("'", "''") + "'").Length > 0)
-						return "RES_0672";
+			using (DataSet ds = new cSettings().getDataSet())
+			{
+				if (txtScenario != null && scenarioName().Length == 0)
+					return "RES_0658";
+				if (txtScenario != null && ds.Tables["scenarios"].Select("name = '" + scenarioName().Replace("'", "''") + "'").Length > 0)
+					return "RES_0671";
+				if (name.Length == 0)
+					return "RES_0670";
+				// Select compares without case, so the edited row itself matches its own name in any case.
+				if (string.Compare(name, connection, true) != 0 && ds.Tables["scenarios"].Select("name = '" + scenarioName().Replace("'", "''") + "' AND connection = '" + name.Replace("'", "''") + "'").Length > 0)
+					return "RES_0672";
+			}
 			int value;
 			foreach (TextBox box in new TextBox[] { txtBandwidth, txtLatency, txtUtilization })
 				if (!int.TryParse(box.Text, out value) || value <= 0)

@@ -1513,6 +1513,7 @@ namespace DrareDor
 				c1Chart1.ChartArea.Margins.Right	= 0;
 				c1Chart1.ChartArea.Margins.Top		= 0;
 				c1Chart1.ChartArea.Margins.Bottom	= 0;
+				c1Chart1.ChartArea.Inverted = true;
 
 				// add a series
 				c1Chart1.ChartGroups[0].ChartData.SeriesList.Clear();

@@ -1738,6 +1738,7 @@ namespace DrareDor
 				c1Chart1.ChartArea.Margins.Right = 0;
 				c1Chart1.ChartArea.Margins.Top = 0;
 				c1Chart1.ChartArea.Margins.Bottom = 0;
+				c1Chart1.ChartArea.Inverted = true;
 				// The series list is rebuilt so that ChartData[0] exists before Load and getQuery
 				// bind its X and Y fields.
 				c1Chart1.ChartGroups[0].ChartData.SeriesList.Clear();

@@ -90,12 +90,20 @@ namespace C1.Win.C1Chart
 			Clipboard.SetImage(bmp);
 		}
 
+		// Prints the chart on the default printer; with no printer the user gets its message.
 		public void PrintChart()
 		{
 			using (PrintDocument doc = new PrintDocument())
 			{
 				doc.PrintPage += (s, e) => Draw(e.Graphics, new Rectangle(e.MarginBounds.Location, Size), true);
-				doc.Print();
+				try
+				{
+					doc.Print();
+				}
+				catch (InvalidPrinterException e)
+				{
+					MessageBox.Show(e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
 			}
 		}
 

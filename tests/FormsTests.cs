@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DrareDor;
 using Xunit;
@@ -14,23 +13,17 @@ namespace DrareDor.Tests
 	/// </summary>
 	public class FormsTests
 	{
-		static object field(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
 		[Fact]
 		public void ActivateRefusesWrongKey()
 		{
 			using (fActivate f = new fActivate())
 			{
 				f.Show();
-				((TextBox)field(f, "txtKey")).Text = "ABCDE00000FGHIJKLMNOPQRST";
+				Ui.Field<TextBox>(f, "txtKey").Text = "ABCDE00000FGHIJKLMNOPQRST";
 				for (int product = 0; product < 3; product++)
 				{
-					((ComboBox)field(f, "cboProduct")).SelectedIndex = product;
-					bool accepted = (bool)typeof(fActivate).GetMethod("acceptKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-					Assert.False(accepted);
+					Ui.Field<ComboBox>(f, "cboProduct").SelectedIndex = product;
+					Assert.False((bool)Ui.Call(f, "acceptKey"));
 				}
 			}
 		}
@@ -40,20 +33,14 @@ namespace DrareDor.Tests
 		{
 			//## Import a capture of three frames, two of them between 10.0.0.1 and 10.0.0.2
 			Singleton sconn = Singleton.GetSingleton();
-			string name = "formstest.pcap", file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pcap");
+			string name = "formstest.pcap", file = Path.Combine(Path.GetTempPath(), name);
 			Captures.Pcap(file, new List<(ulong, byte[])> {
 				(0, Captures.Tcp("10.0.0.1", 50000, "10.0.0.2", 80, 1, 1, "GET /a HTTP/1.1\r\n\r\n")),
 				(1000, Captures.Tcp("10.0.0.3", 50001, "10.0.0.1", 80, 1, 1, "")),
 				(2000, Captures.Tcp("10.0.0.2", 80, "10.0.0.1", 50000, 1, 20, "HTTP/1.1 200 OK\r\n\r\n")) });
-			new cDataset().createTables(name);
-			cDecode decode = new cDecode();
-			decode.addPath(name, file);
-			cEthereal ethereal = new cEthereal();
-			Assert.True(ethereal.Open(file));
-			cEthereal.frame f;
-			while ((f = ethereal.Next()) != null)
-				decode.addFrame(name, f.number, f.time, f.delta / 1000UL, f.data, f.dataOffset, f.dataSize);
-			decode.decodeSegmentsFaster(name);
+			fMain main = Ui.Start();
+			Ui.Import(main, file);
+			main.Close();
 			string segment = (string)sconn.ds.Tables[name + "_segments"].Select("ip1 in ('10.0.0.1', '10.0.0.2') and ip2 in ('10.0.0.1', '10.0.0.2')")[0]["segment"];
 
 			//## The report lists that segment's frames in both directions
@@ -62,11 +49,11 @@ namespace DrareDor.Tests
 				uReportFrames report = new uReportFrames(name, segment);
 				host.Controls.Add(report);
 				host.Show();
-				DataView dv = (DataView)field(report, "dv");
-				Assert.Same(dv, ((C1.Win.C1FlexGrid.C1FlexGrid)field(report, "gData")).DataSource);
+				DataView dv = Ui.Field<DataView>(report, "dv");
+				Assert.Same(dv, Ui.Field<C1.Win.C1FlexGrid.C1FlexGrid>(report, "gData").DataSource);
 				Assert.Equal(new object[] { "10.0.0.1", "10.0.0.2" }, new[] { dv[0]["source_ip"], dv[1]["source_ip"] });
 				Assert.Equal(2, dv.Count);
-				Assert.Equal(string.Format(DrareDor.Properties.Resources.RES_0200, 2), ((ToolStripLabel)field(report, "status")).Text);
+				Assert.Equal(string.Format(DrareDor.Properties.Resources.RES_0200, 2), Ui.Field<ToolStripLabel>(report, "status").Text);
 			}
 			File.Delete(file);
 		}

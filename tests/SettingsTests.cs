@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DrareDor;
 using Xunit;
@@ -34,14 +33,9 @@ namespace DrareDor.Tests
 			get { return Path.Combine(Singleton.GetSingleton().userPath, "ns.config.xml"); }
 		}
 
-		static object call(object o, string method, params object[] args)
-		{
-			return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-		}
-
 		static void type(object o, string field, string text)
 		{
-			((TextBox)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o)).Text = text;
+			Ui.Field<TextBox>(o, field).Text = text;
 		}
 
 		static DataRow[] connection(string scenario, string name)
@@ -140,9 +134,9 @@ namespace DrareDor.Tests
 					type(f, "txtBandwidth", c[2]);
 					type(f, "txtLatency", c[3]);
 					type(f, "txtUtilization", c[4]);
-					Assert.Equal(c[5], call(f, "check"));
+					Assert.Equal(c[5], Ui.Call(f, "check"));
 				}
-				call(f, "btnSave_Click", null, EventArgs.Empty);
+				Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 			}
 			DataRow row = connection("Branch", "WAN")[0];
@@ -160,14 +154,14 @@ namespace DrareDor.Tests
 				type(f, "txtLatency", "60");
 				type(f, "txtUtilization", "90");
 				type(f, "txtConnection", "");
-				Assert.Equal("RES_0670", call(f, "check"));
+				Assert.Equal("RES_0670", Ui.Call(f, "check"));
 				type(f, "txtConnection", "DSL");
-				Assert.Equal("RES_0672", call(f, "check"));
+				Assert.Equal("RES_0672", Ui.Call(f, "check"));
 				type(f, "txtConnection", "ISDN");
 				type(f, "txtLatency", "-3");
-				Assert.Equal("RES_0673", call(f, "check"));
+				Assert.Equal("RES_0673", Ui.Call(f, "check"));
 				type(f, "txtLatency", "60");
-				call(f, "btnSave_Click", null, EventArgs.Empty);
+				Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 			}
 			Assert.Equal(256, connection("Default", "ISDN")[0]["bandwidth"]);
@@ -175,12 +169,12 @@ namespace DrareDor.Tests
 			using (fPredictItem f = new fPredictItem("Default", "ISDN"))
 			{
 				// Filled in; keeping its own name is allowed, another connection's is not.
-				Assert.Null(call(f, "check"));
+				Assert.Null(Ui.Call(f, "check"));
 				type(f, "txtConnection", "DSL");
-				Assert.Equal("RES_0672", call(f, "check"));
+				Assert.Equal("RES_0672", Ui.Call(f, "check"));
 				type(f, "txtConnection", "ISDN 2");
 				type(f, "txtBandwidth", "128");
-				call(f, "btnSave_Click", null, EventArgs.Empty);
+				Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
 			}
 			Assert.Empty(connection("Default", "ISDN"));
 			Assert.Equal(128, connection("Default", "ISDN 2")[0]["bandwidth"]);

@@ -143,6 +143,17 @@ namespace DrareDor
 			return null;
 		}
 
+		// Deletes the rows of table that filter selects, and saves.
+		private void deleteRows(string table, string filter)
+		{
+			using (DataSet ds = getDataSet())
+			{
+				foreach (DataRow row in ds.Tables[table].Select(filter))
+					row.Delete();
+				save(ds);
+			}
+		}
+
 		private void set(DataSet ds, string value, string key, string section)
 		{
 			DataRow row = find(ds, key, section);
@@ -249,12 +260,7 @@ namespace DrareDor
 
 		public void delColor(string protocol)
 		{
-			using (DataSet ds = getDataSet())
-			{
-				foreach (DataRow row in ds.Tables["colors"].Select("protocol = '" + protocol + "'"))
-					row.Delete();
-				save(ds);
-			}
+			deleteRows("colors", "protocol = '" + protocol + "'");
 		}
 
 		/// <summary>
@@ -274,22 +280,12 @@ namespace DrareDor
 
 		public void delScenario(string scenario)
 		{
-			using (DataSet ds = getDataSet())
-			{
-				foreach (DataRow row in ds.Tables["scenarios"].Select("name = " + quote(scenario)))
-					row.Delete();
-				save(ds);
-			}
+			deleteRows("scenarios", "name = " + quote(scenario));
 		}
 
 		public void deleteUserConnection(string scenario, string connection)
 		{
-			using (DataSet ds = getDataSet())
-			{
-				foreach (DataRow row in ds.Tables["scenarios"].Select("name = " + quote(scenario) + " AND connection = " + quote(connection)))
-					row.Delete();
-				save(ds);
-			}
+			deleteRows("scenarios", "name = " + quote(scenario) + " AND connection = " + quote(connection));
 		}
 
 		/// <summary>
@@ -344,12 +340,7 @@ namespace DrareDor
 
 		public void delTeamMember(string email)
 		{
-			using (DataSet ds = getDataSet())
-			{
-				foreach (DataRow row in ds.Tables["team"].Select("email = " + quote(email)))
-					row.Delete();
-				save(ds);
-			}
+			deleteRows("team", "email = " + quote(email));
 		}
 
 		#endregion

@@ -59,21 +59,7 @@ namespace DrareDor.Tests
 		static T Open<T>(fMain main, string name, string segment, string handler) where T : Control
 		{
 			Ui.Import(main, Capture(name));
-			TreeNode node = Ui.Field<TreeView>(main, "tvCaptures").Nodes.Cast<TreeNode>().First(n => n.Text == name);
-			Ui.Field<TreeView>(main, "tvCaptures").SelectedNode = segment == null ? node : node.Nodes.Cast<TreeNode>().First(n => n.Text == segment);
-			Assert.Empty(Ui.Messages(() => Ui.Call(main, handler)));
-			Application.DoEvents();
-			return All(main).OfType<T>().Last();
-		}
-
-		static IEnumerable<Control> All(Control c)
-		{
-			foreach (Control k in c.Controls)
-			{
-				yield return k;
-				foreach (Control d in All(k))
-					yield return d;
-			}
+			return Ui.Open<T>(main, handler, name, segment);
 		}
 
 		// Runs action, closing each dialog it opens; returns the dialogs' titles.

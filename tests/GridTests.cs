@@ -70,20 +70,6 @@ namespace DrareDor.Tests
 			return name;
 		}
 
-		/// <summary>Selects the capture, or one of its segments, and opens a view the way fMain does.</summary>
-		T Open<T>(string handler, string capture, string segment = null) where T : Control
-		{
-			TreeNode node = Ui.Field<TreeView>(main, "tvCaptures").Nodes.Cast<TreeNode>().Single(n => n.Text == capture);
-			Ui.Field<TreeView>(main, "tvCaptures").SelectedNode = segment == null ? node : node.Nodes.Cast<TreeNode>().Single(n => n.Text == segment);
-			Assert.Empty(Ui.Messages(() => Ui.Call(main, handler)));
-			return Find<T>(main).Last();
-		}
-
-		static IEnumerable<T> Find<T>(Control c) where T : Control
-		{
-			return (c is T ? new[] { (T)c } : new T[0]).Concat(c.Controls.Cast<Control>().SelectMany(Find<T>));
-		}
-
 		/// <summary>Runs act on the open form whose type is named type, once the next modal loop shows it.</summary>
 		void When(string type, Action<Form> act)
 		{
@@ -107,7 +93,7 @@ namespace DrareDor.Tests
 		public void DecodeListsSegmentFramesShowsTheirBytesAndExports()
 		{
 			string name = Import("grid_decode.pcap");
-			uDecode view = Open<uDecode>("tab_Traffic", name, "10.0.0.1 - 10.0.0.3");
+			uDecode view = Ui.Open<uDecode>(main, "tab_Traffic", name, "10.0.0.1 - 10.0.0.3");
 			C1FlexGrid g = Ui.Field<C1FlexGrid>(view, "gFrames");
 			TextBox content = Ui.Field<TextBox>(view, "txtContent");
 
@@ -121,7 +107,7 @@ namespace DrareDor.Tests
 			//## Hex shows the frame from its Ethernet header, and is remembered by the next view
 			Ui.Field<RadioButton>(view, "rbHex").Checked = true;
 			Assert.StartsWith("000000\t00 00 00 00 00 00 00 00 00 00 00 00 08 00 45 00 \r\n000010\t", content.Text);
-			Assert.True(Ui.Field<RadioButton>(Open<uDecode>("tab_Traffic", name), "rbHex").Checked);
+			Assert.True(Ui.Field<RadioButton>(Ui.Open<uDecode>(main, "tab_Traffic", name), "rbHex").Checked);
 
 			//## Export writes the captions and every row as .xls, .csv and .txt
 			foreach (var (ext, format) in new[] { (".xls", FileFormatEnum.Excel), (".csv", FileFormatEnum.TextComma), (".txt", FileFormatEnum.TextTab) })
@@ -143,7 +129,7 @@ namespace DrareDor.Tests
 		[Fact]
 		public void DecodeFiltersOnEachColumnAndTellsWrongCriteria()
 		{
-			uDecode view = Open<uDecode>("tab_Traffic", Import("grid_filter.pcap"));
+			uDecode view = Ui.Open<uDecode>(main, "tab_Traffic", Import("grid_filter.pcap"));
 			C1FlexGrid g = Ui.Field<C1FlexGrid>(view, "gFrames");
 			ToolStripComboBox column = Ui.Field<ToolStripComboBox>(view, "cboColumn"), op = Ui.Field<ToolStripComboBox>(view, "cboOperator");
 			Func<int, int, string, List<string>> apply = (c, o, text) =>
@@ -181,11 +167,11 @@ namespace DrareDor.Tests
 		public void ColumnMenuHidesColumnsForTheNextView()
 		{
 			string name = Import("grid_columns.pcap");
-			uDecode view = Open<uDecode>("tab_Traffic", name);
+			uDecode view = Ui.Open<uDecode>(main, "tab_Traffic", name);
 			Ui.Field<ToolStripMenuItem>(view, "menuStartTime").PerformClick();
 			Assert.False(Ui.Field<C1FlexGrid>(view, "gFrames").Cols["start_time"].Visible);
 
-			uDecode next = Open<uDecode>("tab_Traffic", name);
+			uDecode next = Ui.Open<uDecode>(main, "tab_Traffic", name);
 			Assert.False(Ui.Field<C1FlexGrid>(next, "gFrames").Cols["start_time"].Visible);
 			Assert.False(Ui.Field<ToolStripMenuItem>(next, "menuStartTime").Checked);
 			Ui.Field<ToolStripMenuItem>(next, "menuStartTime").PerformClick();
@@ -195,7 +181,7 @@ namespace DrareDor.Tests
 		[Fact]
 		public void ProtocolColoursAddedAndRemovedInFColorColourDecodeRows()
 		{
-			uDecode view = Open<uDecode>("tab_Traffic", Import("grid_colors.pcap"));
+			uDecode view = Ui.Open<uDecode>(main, "tab_Traffic", Import("grid_colors.pcap"));
 			C1FlexGrid g = Ui.Field<C1FlexGrid>(view, "gFrames");
 			List<string> messages = null;
 
@@ -233,7 +219,7 @@ namespace DrareDor.Tests
 		[Fact]
 		public void DashboardSummarisesErrorsSegmentsAndSlowestObjects()
 		{
-			uDashboard view = Open<uDashboard>("tab_Dashboard", Import("grid_dashboard.pcap"));
+			uDashboard view = Ui.Open<uDashboard>(main, "tab_Dashboard", Import("grid_dashboard.pcap"));
 			C1FlexGrid errors = Ui.Field<C1FlexGrid>(view, "gErrors"), segments = Ui.Field<C1FlexGrid>(view, "gSegments"), objects = Ui.Field<C1FlexGrid>(view, "gObjects");
 
 			Assert.Equal(new[] { "HTTP 2 404 Not Found", "HTTP 1 500 Internal Server Error" },
@@ -254,7 +240,7 @@ namespace DrareDor.Tests
 			objects.Row = 2;
 			When("fFrames", f =>
 			{
-				C1FlexGrid g = Ui.Field<C1FlexGrid>(Find<uDecode>(f).Single(), "gFrames");
+				C1FlexGrid g = Ui.Field<C1FlexGrid>(Ui.Find<uDecode>(f).Single(), "gFrames");
 				shown = Enumerable.Range(1, g.Rows.Count - 1).Select(r => (int)g.GetData(r, "frame")).ToList();
 				title = f.Text;
 				f.Close();
@@ -288,7 +274,7 @@ namespace DrareDor.Tests
 			Assert.StartsWith("This port is already configured", refusals[2]);
 			Assert.Equal(new object[] { "7777", "HTTP" }, new cSettings().getDataSet().Tables["ports"].Rows[0].ItemArray);
 
-			uDashboard view = Open<uDashboard>("tab_Dashboard", Import("grid_decodeas.pcap"));
+			uDashboard view = Ui.Open<uDashboard>(main, "tab_Dashboard", Import("grid_decodeas.pcap"));
 			C1FlexGrid segments = Ui.Field<C1FlexGrid>(view, "gSegments");
 			Assert.Equal(new[] { "10.0.0.3", "HTTP", "1" }, new[] { "ip2", "protocol", "errors" }.Select(c => segments.GetDataDisplay(2, c)));
 		}
@@ -296,7 +282,7 @@ namespace DrareDor.Tests
 		[Fact]
 		public void ScenarioEditorListsAddsEditsAndDeletesConnections()
 		{
-			uPredict predict = Open<uPredict>("tab_Predict", Import("grid_predict.pcap"));
+			uPredict predict = Ui.Open<uPredict>(main, "tab_Predict", Import("grid_predict.pcap"));
 			var lists = new List<string>();
 			When("fPredictEdit", f =>
 			{
@@ -334,7 +320,7 @@ namespace DrareDor.Tests
 		public void RenamedBoundColumnsShowTheFieldTheyName()
 		{
 			string name = Import("grid_map.pcap");
-			uMap view = Open<uMap>("tab_Map", name);
+			uMap view = Ui.Open<uMap>(main, "tab_Map", name);
 			C1FlexGrid g = Ui.Field<C1FlexGrid>(view, "gSegments");
 			DataRow segment = sconn.ds.Tables[name + "_segments"].Select("ip2 = '10.0.0.2'")[0];
 			int row = Enumerable.Range(1, g.Rows.Count - 1).Single(r => (string)g.GetData(r, "ip2") == "10.0.0.2");

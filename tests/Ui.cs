@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace DrareDor.Tests
 {
@@ -58,6 +60,26 @@ namespace DrareDor.Tests
 			main.Show();
 			Application.DoEvents();
 			return main;
+		}
+
+		/// <summary>
+		/// Selects the capture, or one of its segments, and opens a view the way fMain does, with no
+		/// message box; returns the view.
+		/// </summary>
+		public static T Open<T>(fMain main, string handler, string capture, string segment = null) where T : Control
+		{
+			TreeView tree = Field<TreeView>(main, "tvCaptures");
+			TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == capture);
+			tree.SelectedNode = segment == null ? node : node.Nodes.Cast<TreeNode>().Single(n => n.Text == segment);
+			Assert.Empty(Messages(() => Call(main, handler)));
+			Application.DoEvents();
+			return Find<T>(main).Last();
+		}
+
+		/// <summary>c and every control inside it that is a T.</summary>
+		public static IEnumerable<T> Find<T>(Control c) where T : Control
+		{
+			return (c is T ? new[] { (T)c } : new T[0]).Concat(c.Controls.Cast<Control>().SelectMany(Find<T>));
 		}
 
 		/// <summary>

@@ -240,7 +240,7 @@ namespace DrareDor.Tests
 							string[] values = { "Branch", "Satellite", "512", "600", "70" };
 							string[] fields = { "txtScenario", "txtConnection", "txtBandwidth", "txtLatency", "txtUtilization" };
 							for (int i = 0; i < 5; i++)
-								Ui.Field<TextBox>(scenario, fields[i]).Text = values[i];
+								Ui.Type(scenario, fields[i], values[i]);
 							Ui.Call(scenario, "btnSave_Click", null, null);
 						}
 						else if (step == 2 && scenario == null && edit != null)

@@ -11,21 +11,14 @@ namespace DrareDor.Tests
 	/// <summary>
 	/// uExpertEval driven through its own handlers, each test on a fresh user folder.
 	/// </summary>
-	public class ExpertEvalTests : IDisposable
+	public class ExpertEvalTests : UserFolderTests
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "expert-" + Guid.NewGuid().ToString("N"));
 		Form host = new Form();
 
-		public ExpertEvalTests()
-		{
-			Directory.CreateDirectory(dir);
-			Singleton.GetSingleton().userPath = dir;
-		}
-
-		public void Dispose()
+		public override void Dispose()
 		{
 			host.Dispose();
-			Directory.Delete(dir, true);
+			base.Dispose();
 		}
 
 		uExpertEval open()
@@ -36,11 +29,6 @@ namespace DrareDor.Tests
 			host.Show();
 			Application.DoEvents();
 			return u;
-		}
-
-		static void type(uExpertEval u, string field, string text)
-		{
-			Ui.Field<TextBox>(u, field).Text = text;
 		}
 
 		static string[] click(uExpertEval u, string handler)
@@ -55,7 +43,7 @@ namespace DrareDor.Tests
 			TabControl tabs = Ui.Field<TabControl>(u, "tabWizard");
 
 			//## An invalid contact address is refused and not saved
-			type(u, "txtEmail", "ann@acme");
+			Ui.Type(u, "txtEmail", "ann@acme");
 			Assert.Equal(new[] { R.RES_2058 }, click(u, "bNext1_Click"));
 			Assert.Equal(0, tabs.SelectedIndex);
 			Assert.Null(new cSettings().loadSetting("email", "contact"));
@@ -67,13 +55,13 @@ namespace DrareDor.Tests
 			{
 				Assert.Equal(new[] { texts[i] }, click(u, "bNext2_Click"));
 				Assert.Equal(0, tabs.SelectedIndex);
-				type(u, fields[i], "x");
+				Ui.Type(u, fields[i], "x");
 			}
 			Assert.Empty(click(u, "bNext2_Click"));
 			Assert.Equal(2, tabs.SelectedIndex);
 
 			//## Send with no capture file is refused before anything is sent
-			type(u, "txtEmail", "ann@acme.com");
+			Ui.Type(u, "txtEmail", "ann@acme.com");
 			Assert.Equal(new[] { R.RES_2065 }, click(u, "bSend_Click"));
 			Assert.False(Ui.Field<Timer>(u, "timer1").Enabled);
 		}
@@ -82,22 +70,22 @@ namespace DrareDor.Tests
 		public void ContactTeamAndPortSurviveANewView()
 		{
 			uExpertEval u = open();
-			type(u, "txtName", "Ann Tester");
-			type(u, "txtCompany", "Acme Ltd");
-			type(u, "txtEmail", "ann@acme.com");
-			type(u, "txtPhone", "555-0199");
+			Ui.Type(u, "txtName", "Ann Tester");
+			Ui.Type(u, "txtCompany", "Acme Ltd");
+			Ui.Type(u, "txtEmail", "ann@acme.com");
+			Ui.Type(u, "txtPhone", "555-0199");
 			Assert.Empty(click(u, "bNext1_Click"));
 			Assert.Equal(1, Ui.Field<TabControl>(u, "tabWizard").SelectedIndex);
 
 			//## Team addresses: valid ones are added, a duplicate in other case and an invalid one refused
 			foreach (string address in new[] { "bob@acme.com", "carol@acme.org" })
 			{
-				type(u, "txtAddEmail", address);
+				Ui.Type(u, "txtAddEmail", address);
 				Assert.Empty(click(u, "bAddEmail_Click"));
 			}
-			type(u, "txtAddEmail", "BOB@ACME.COM");
+			Ui.Type(u, "txtAddEmail", "BOB@ACME.COM");
 			Assert.Equal(new[] { R.RES_2060 }, click(u, "bAddEmail_Click"));
-			type(u, "txtAddEmail", "dave");
+			Ui.Type(u, "txtAddEmail", "dave");
 			Assert.Equal(new[] { R.RES_2058 }, click(u, "bAddEmail_Click"));
 			Assert.Empty(click(u, "mnuPort8889_Click"));
 
@@ -116,9 +104,9 @@ namespace DrareDor.Tests
 			//## A mail port that nothing listens on, whatever the mail host resolves to
 			new cSettings().saveSetting("1", "mailport", "misc");
 			uExpertEval u = open();
-			type(u, "txtEmail", "ann@acme.com");
+			Ui.Type(u, "txtEmail", "ann@acme.com");
 			foreach (string field in new[] { "txtTitle", "txtDescription", "txtEnvironment", "txtSpecifics" })
-				type(u, field, "x");
+				Ui.Type(u, field, "x");
 			string capture = Path.Combine(dir, "a.pcap");
 			File.WriteAllBytes(capture, new byte[24]);
 			Ui.Field<ListView>(u, "lvFiles").Items.Add(capture);

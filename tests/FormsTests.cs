@@ -19,7 +19,7 @@ namespace DrareDor.Tests
 			using (fActivate f = new fActivate())
 			{
 				f.Show();
-				Ui.Field<TextBox>(f, "txtKey").Text = "ABCDE00000FGHIJKLMNOPQRST";
+				Ui.Type(f, "txtKey", "ABCDE00000FGHIJKLMNOPQRST");
 				for (int product = 0; product < 3; product++)
 				{
 					Ui.Field<ComboBox>(f, "cboProduct").SelectedIndex = product;

@@ -192,7 +192,7 @@ namespace DrareDor.Tests
 				{
 					foreach (string protocol in new[] { "tcp", "HTTP", "Http" })
 					{
-						Ui.Field<TextBox>(f, "txtProtocol").Text = protocol;
+						Ui.Type(f, "txtProtocol", protocol);
 						Ui.Field<Label>(f, "lblColor").BackColor = protocol == "tcp" ? System.Drawing.Color.Khaki : System.Drawing.Color.LightGreen;
 						Ui.Field<Label>(f, "lblColor").Text = "";
 						Handler(f, "bAdd_Click");
@@ -292,14 +292,14 @@ namespace DrareDor.Tests
 				list();
 				When("fPredictItem", i =>
 				{
-					Ui.Field<TextBox>(i, "txtConnection").Text = "Cable";
-					foreach (string box in new[] { "txtBandwidth", "txtLatency", "txtUtilization" }) Ui.Field<TextBox>(i, box).Text = "8";
+					Ui.Type(i, "txtConnection", "Cable");
+					foreach (string box in new[] { "txtBandwidth", "txtLatency", "txtUtilization" }) Ui.Type(i, box, "8");
 					Handler(i, "btnSave_Click");
 				});
 				Handler(f, "btnAddItem_Click");
 				list();
 				g.Row = 2;
-				When("fPredictItem", i => { Ui.Field<TextBox>(i, "txtBandwidth").Text = "2048"; Handler(i, "btnSave_Click"); });
+				When("fPredictItem", i => { Ui.Type(i, "txtBandwidth", "2048"); Handler(i, "btnSave_Click"); });
 				Handler(f, "btnUserEdit_Click");
 				g.Row = 1;
 				When("MessageBoxForm", Yes);

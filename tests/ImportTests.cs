@@ -10,26 +10,13 @@ namespace DrareDor.Tests
 	/// Imports small captures through the calls fMain.readNetmon and readEthereal make. Tables
 	/// are keyed by file name in the shared DataSet, so every test uses its own file name.
 	/// </summary>
-	public class ImportTests : IDisposable
+	public class ImportTests : UserFolderTests
 	{
 		const string Client = "10.0.0.1", Server = "10.0.0.2";
 		const string Get = "GET /a HTTP/1.1\r\nHost: x\r\n\r\n";
 		static readonly string Response = "HTTP/1.1 404 Not Found\r\nContent-Type: text/html\r\n\r\n" + new string('x', 1100);
 
 		static readonly Singleton sconn = Singleton.GetSingleton();
-		readonly string dir = Path.Combine(Path.GetTempPath(), "DrareDor.Import." + Guid.NewGuid().ToString("N"));
-
-		public ImportTests()
-		{
-			Directory.CreateDirectory(dir);
-			sconn.userPath = dir;
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(dir, true);
-		}
-
 		/// <summary>GET at 0 ms, the 404 response at 40 ms, the client's bare ACK at 41 ms.</summary>
 		static List<(ulong us, byte[] data)> Exchange(int port = 80, ulong start = 0)
 		{

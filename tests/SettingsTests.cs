@@ -13,29 +13,11 @@ namespace DrareDor.Tests
 	/// <summary>
 	/// cSettings and the two scenario dialogs, each test on a fresh user folder.
 	/// </summary>
-	public class SettingsTests : IDisposable
+	public class SettingsTests : UserFolderTests
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N"));
-
-		public SettingsTests()
-		{
-			Directory.CreateDirectory(dir);
-			Singleton.GetSingleton().userPath = dir;
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(dir, true);
-		}
-
 		static string file
 		{
 			get { return Path.Combine(Singleton.GetSingleton().userPath, "ns.config.xml"); }
-		}
-
-		static void type(object o, string field, string text)
-		{
-			Ui.Field<TextBox>(o, field).Text = text;
 		}
 
 		static DataRow[] connection(string scenario, string name)
@@ -129,11 +111,11 @@ namespace DrareDor.Tests
 					new[] { "Branch", "WAN", "128", "80", "75", null } };
 				foreach (string[] c in cases)
 				{
-					type(f, "txtScenario", c[0]);
-					type(f, "txtConnection", c[1]);
-					type(f, "txtBandwidth", c[2]);
-					type(f, "txtLatency", c[3]);
-					type(f, "txtUtilization", c[4]);
+					Ui.Type(f, "txtScenario", c[0]);
+					Ui.Type(f, "txtConnection", c[1]);
+					Ui.Type(f, "txtBandwidth", c[2]);
+					Ui.Type(f, "txtLatency", c[3]);
+					Ui.Type(f, "txtUtilization", c[4]);
 					Assert.Equal(c[5], Ui.Call(f, "check"));
 				}
 				Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
@@ -150,17 +132,17 @@ namespace DrareDor.Tests
 		{
 			using (fPredictItem f = new fPredictItem("Default", null))
 			{
-				type(f, "txtBandwidth", "256");
-				type(f, "txtLatency", "60");
-				type(f, "txtUtilization", "90");
-				type(f, "txtConnection", "");
+				Ui.Type(f, "txtBandwidth", "256");
+				Ui.Type(f, "txtLatency", "60");
+				Ui.Type(f, "txtUtilization", "90");
+				Ui.Type(f, "txtConnection", "");
 				Assert.Equal("RES_0670", Ui.Call(f, "check"));
-				type(f, "txtConnection", "DSL");
+				Ui.Type(f, "txtConnection", "DSL");
 				Assert.Equal("RES_0672", Ui.Call(f, "check"));
-				type(f, "txtConnection", "ISDN");
-				type(f, "txtLatency", "-3");
+				Ui.Type(f, "txtConnection", "ISDN");
+				Ui.Type(f, "txtLatency", "-3");
 				Assert.Equal("RES_0673", Ui.Call(f, "check"));
-				type(f, "txtLatency", "60");
+				Ui.Type(f, "txtLatency", "60");
 				Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 			}
@@ -170,10 +152,10 @@ namespace DrareDor.Tests
 			{
 				// Filled in; keeping its own name is allowed, another connection's is not.
 				Assert.Null(Ui.Call(f, "check"));
-				type(f, "txtConnection", "DSL");
+				Ui.Type(f, "txtConnection", "DSL");
 				Assert.Equal("RES_0672", Ui.Call(f, "check"));
-				type(f, "txtConnection", "ISDN 2");
-				type(f, "txtBandwidth", "128");
+				Ui.Type(f, "txtConnection", "ISDN 2");
+				Ui.Type(f, "txtBandwidth", "128");
 				Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
 			}
 			Assert.Empty(connection("Default", "ISDN"));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +24,11 @@ namespace DrareDor.Tests
 		public static T Field<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, Any).GetValue(o);
+		}
+
+		public static void Type(object o, string field, string text)
+		{
+			Field<TextBox>(o, field).Text = text;
 		}
 
 		/// <summary>The texts of the message boxes shown while action ran, in order.</summary>
@@ -91,6 +97,23 @@ namespace DrareDor.Tests
 			Singleton.GetSingleton().impFilenames = files;
 			Call(main, "decodeFiles");
 			Application.DoEvents();
+		}
+	}
+
+	/// <summary>A test class whose tests each run on a fresh, empty user folder.</summary>
+	public abstract class UserFolderTests : IDisposable
+	{
+		protected readonly string dir = Path.Combine(Path.GetTempPath(), "DrareDor." + Guid.NewGuid().ToString("N"));
+
+		protected UserFolderTests()
+		{
+			Directory.CreateDirectory(dir);
+			Singleton.GetSingleton().userPath = dir;
+		}
+
+		public virtual void Dispose()
+		{
+			Directory.Delete(dir, true);
 		}
 	}
 }

@@ -154,6 +154,9 @@ namespace DrareDor.Tests
 			Assert.DoesNotContain("main_close.pcap", Tree(main).Nodes.Cast<TreeNode>().Select(n => n.Text));
 			Assert.Null(Singleton.GetSingleton().ds.Tables["main_close.pcap_segments"]);
 			Assert.Equal(2, Tabs(main));
+			//## The strip's close closes the selected view, the map, and leaves the other open
+			Ui.Field<Panel>(main, "panel1").Controls.OfType<Button>().Single().PerformClick();
+			Assert.IsType<uWelcome>(Ui.Field<SandDockManager>(main, "sandDockManager1").Documents.Single().Controls[0]);
 			Click(main, "menuClose_Click");
 			Assert.Equal(0, Tabs(main));
 			main.Close();

@@ -1,6 +1,8 @@
 // Stand-in for TD.SandDock (Divelements SandDock), written from fMain's calls: each document is a
-// tab of one TabControl that fills the manager's DockSystemContainer.
+// tab of one TabControl that fills the manager's DockSystemContainer, with a close button at the
+// right end of its strip.
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -9,6 +11,9 @@ namespace TD.SandDock
 	public class SandDockManager : Component
 	{
 		private TabControl tabs;
+		// The close at the right end of the document strip: closes the selected document. The tabs
+		// wrap into rows, so it covers no scroll arrow.
+		private Button close;
 
 		public Control DockSystemContainer { get; set; }
 		public Form OwnerForm { get; set; }
@@ -25,18 +30,23 @@ namespace TD.SandDock
 			{
 				tabs = new TabControl();
 				tabs.Dock = DockStyle.Fill;
+				tabs.Multiline = true;
+				close = new Button { Text = "x", Size = new Size(22, 22), FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control, Anchor = AnchorStyles.Top | AnchorStyles.Right };
+				close.Location = new Point(DockSystemContainer.ClientSize.Width - close.Width, 0);
+				close.Click += delegate { ((DockControl)tabs.SelectedTab).Close(); };
+				DockSystemContainer.Controls.Add(close);
 				DockSystemContainer.Controls.Add(tabs);
 			}
 			tabs.TabPages.Add(document);
 			tabs.SelectedTab = document;
-			tabs.Visible = true;
+			tabs.Visible = close.Visible = true;
 		}
 
 		internal void Close(DockControl document)
 		{
 			tabs.TabPages.Remove(document);
 			document.Dispose();
-			tabs.Visible = tabs.TabPages.Count > 0;
+			tabs.Visible = close.Visible = tabs.TabPages.Count > 0;
 		}
 	}
 

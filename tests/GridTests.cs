@@ -225,6 +225,13 @@ namespace DrareDor.Tests
 			Assert.Equal(new[] { "HTTP 2 404 Not Found", "HTTP 1 500 Internal Server Error" },
 				new[] { 1, 2 }.Select(r => string.Join(" ", Enumerable.Range(0, 4).Select(c => errors.GetDataDisplay(r, c)))));
 			Assert.Equal(3, errors.Rows.Count);
+			//## ExtendLastCol: the last column ends at the grid's right edge
+			using (var picture = new System.Drawing.Bitmap(errors.Width, errors.Height))
+			{
+				errors.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, errors.Width, errors.Height));
+				Assert.Equal(System.Drawing.SystemColors.Control.ToArgb(), picture.GetPixel(errors.ClientSize.Width - 3, 3).ToArgb());
+				Assert.Equal(System.Drawing.SystemColors.ControlDark.ToArgb(), picture.GetPixel(errors.ClientSize.Width - 1, 3).ToArgb());
+			}
 
 			Assert.Equal(new[] { "10.0.0.1 - 10.0.0.2", "HTTP", "3", "48", "0.8 sec" }, new[] { "segment", "protocol", "errors", "frames", "duration" }.Select(c => segments.GetDataDisplay(1, c)));
 			Assert.Equal("10.0.0.3", segments.GetDataDisplay(2, "ip2"));

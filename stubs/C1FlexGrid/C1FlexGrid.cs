@@ -353,11 +353,14 @@ namespace C1.Win.C1FlexGrid
 			bool selected = r > 0 && r == row;
 			bool fill = selected && HighLight != HighLightEnum.Never;
 			int x = -hScroll.Value;
+			Column last = ExtendLastCol ? Cols.List.LastOrDefault(c => c.Visible) : null;
 			foreach (Column col in Cols.List)
 			{
 				if (!col.Visible) continue;
-				Rectangle cell = new Rectangle(x, y, col.Width, h);
-				x += col.Width;
+				// ExtendLastCol: the last visible column takes the rest of the width.
+				int width = col == last ? Math.Max(col.Width, ClientSize.Width - (vScroll.Visible ? vScroll.Width : 0) - x) : col.Width;
+				Rectangle cell = new Rectangle(x, y, width, h);
+				x += width;
 				if (cell.Right < 0 || cell.Left > ClientSize.Width) continue;
 
 				CellStyle style = r == 0 ? null : GetCellStyleOrRow(r, col);

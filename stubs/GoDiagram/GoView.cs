@@ -51,8 +51,15 @@ namespace Northwoods.Go
 		{
 			using (PrintDialog dialog = new PrintDialog { Document = PrintDocument() })
 			{
-				if (dialog.ShowDialog() == DialogResult.OK)
-					dialog.Document.Print();
+				try
+				{
+					if (dialog.ShowDialog() == DialogResult.OK)
+						dialog.Document.Print();
+				}
+				catch (InvalidPrinterException e)
+				{
+					MessageBox.Show(e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
 			}
 		}
 

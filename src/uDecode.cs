@@ -48,6 +48,8 @@ namespace DrareDor
             reqframe = requestframe;
 
             InitializeComponent();
+            // Mono sizes a tool strip text box by its text; the minimum keeps the width its resources give.
+            txtCriteria.Control.MinimumSize = new Size(((Size)new ComponentResourceManager(typeof(uDecode)).GetObject("txtCriteria.Size")).Width, 0);
         }
 
         private void uDecode_Load(object sender, EventArgs e)

@@ -136,10 +136,12 @@ namespace DrareDor.Tests
 			{
 				column.SelectedIndex = c;
 				op.SelectedIndex = o;
-				Ui.Field<ToolStripTextBox>(view, "txtCriteria").Text = text;
+				Ui.Field<ToolStripTextBox>(view, "txtCriteria").TextBox.Text = text;
 				return Ui.Messages(() => Handler(view, "tbApply_Click"));
 			};
 			Handler(view, "tbFilter_Click");
+			Application.DoEvents();
+			Assert.Equal(150, Ui.Field<ToolStripTextBox>(view, "txtCriteria").Width);
 
 			//## Every column choice filters, and the grid and the count follow
 			var cases = new[] { (0, 0, "5", 1), (1, 0, "GET", 16), (2, 0, "HTTP", 32), (3, 3, "2009-03-14 10:20:30.5", 20), (4, 3, "30", 11),

@@ -53,21 +53,16 @@ namespace DrareDor.Tests
 			Assert.Equal(3, segments.Rows.Count);
 
 			//## Print on a machine with no printer: OK in the print dialog tells so, and the map stays
-			var shown = new List<string>();
 			using (Timer ok = new Timer { Interval = 100 })
 			{
 				ok.Tick += delegate
 				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-					{
-						if (f.GetType().Name == "MessageBoxForm") { shown.Add(Ui.Field<string>(f, "msgbox_text")); f.Close(); }
-						else Ui.Find<Button>(f).First(b => b.Text == "OK").PerformClick();
-					}
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+						Ui.Find<Button>(f).First(b => b.Text == "OK").PerformClick();
 				};
 				ok.Start();
-				Ui.Call(map, "tbPrint_Click", null, null);
+				Assert.Equal(new[] { "No printers are installed." }, Ui.Messages(() => Ui.Call(map, "tbPrint_Click", null, null)));
 			}
-			Assert.Equal(new[] { "No printers are installed." }, shown);
 			Assert.Equal(3, Ui.Field<List<GoBasicNode>>(doc, "nodes").Count);
 			main.Close();
 			File.Delete(file);

@@ -1324,6 +1324,12 @@ namespace DrareDor.Properties {
             }
         }
         
+        internal static string RES_0269 {
+            get {
+                return ResourceManager.GetString("RES_0269", resourceCulture);
+            }
+        }
+        
         internal static string RES_0500 {
             get {
                 return ResourceManager.GetString("RES_0500", resourceCulture);

@@ -34,6 +34,11 @@ namespace DrareDor
         private Boolean isLoading = true;
 
         private DataView dv = new DataView();
+        /// <summary>
+        /// The row filter the view opens with: its segment or request, empty for the whole
+        /// capture. A user's filter narrows it and never replaces it.
+        /// </summary>
+        private string baseFilter = "";
 
         /// <summary>
         /// fromobject takes precedence over segment. acknowledgement and requestframe are used only
@@ -112,6 +117,7 @@ namespace DrareDor
                     dvSegment = null; sIP1 = null; sIP2 = null;
                 }
             }
+            baseFilter = dv.RowFilter;
             gFrames.DataSource = dv;
             // This must run after DataSource is set, because it names and reorders the bound
             // columns.
@@ -197,15 +203,22 @@ namespace DrareDor
 
         private void rbHex_CheckedChanged(object sender, EventArgs e)
         {
-            if (!isLoading)
+            try
             {
-                Cursor.Current = Cursors.WaitCursor;
-                cSettings oSettings = new cSettings();
-                // 1 stores the hex view.
-                oSettings.saveFrameContents(1);
-                oSettings = null;
-                showPacket();
-                Cursor.Current = Cursors.Default;
+                if (!isLoading)
+                {
+                    Cursor.Current = Cursors.WaitCursor;
+                    cSettings oSettings = new cSettings();
+                    // 1 stores the hex view.
+                    oSettings.saveFrameContents(1);
+                    oSettings = null;
+                    showPacket();
+                    Cursor.Current = Cursors.Default;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -303,11 +316,11 @@ namespace DrareDor
             try
             {
                 // The button is toggled by hand. Checking shows the filter bar, and unchecking
-                // hides it and sets RowFilter to null.
+                // hides it and restores the view's own filter.
                 if (tbFilter.CheckState == CheckState.Checked)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    dv.RowFilter = null;
+                    dv.RowFilter = baseFilter;
                     tbFilter.CheckState = CheckState.Unchecked;
                     toolbarFilter.Visible = false;
                     Cursor.Current = Cursors.Default;
@@ -362,6 +375,9 @@ namespace DrareDor
                             Cursor.Current = Cursors.WaitCursor;
                             gFrames.SaveGrid(sfdSave.FileName, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
                             break;
+                        default:
+                            MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                     }
                     MessageBox.Show(string.Format(resx.GetString("RES_0204"), sfdSave.FileName), resx.GetString("RES_0112"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Cursor.Current = Cursors.Default;
@@ -482,11 +498,11 @@ namespace DrareDor
                 }
                 else if (cboColumn.Text == resx.GetString("RES_0113"))
                 {
-                    if (IsNumeric(txtCriteria.Text)) { criteria = "sequence " + cboOperator.Text + " " + Convert.ToInt32(txtCriteria.Text); } else { return; }
+                    if (IsNumeric(txtCriteria.Text)) { criteria = "sequence " + cboOperator.Text + " " + Convert.ToInt64(txtCriteria.Text); } else { return; }
                 }
                 else if (cboColumn.Text == resx.GetString("RES_0114"))
                 {
-                    if (IsNumeric(txtCriteria.Text)) { criteria = "acknowledgement " + cboOperator.Text + " " + Convert.ToInt32(txtCriteria.Text); } else { return; }
+                    if (IsNumeric(txtCriteria.Text)) { criteria = "acknowledgement " + cboOperator.Text + " " + Convert.ToInt64(txtCriteria.Text); } else { return; }
                 }
                 filter_Grid(criteria);
                 Cursor.Current = Cursors.Default;
@@ -566,7 +582,7 @@ namespace DrareDor
             {
                 Cursor.Current = Cursors.WaitCursor;
                 dv.RowStateFilter = DataViewRowState.CurrentRows;
-                dv.RowFilter = criteria;
+                dv.RowFilter = baseFilter.Length > 0 ? "(" + baseFilter + ") and (" + criteria + ")" : criteria;
                 Cursor.Current = Cursors.Default;
             }
             catch (Exception ex)

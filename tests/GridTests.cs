@@ -124,6 +124,12 @@ namespace DrareDor.Tests
 				Assert.Equal("Frame", sheet.GetRow(0).GetCell(1).StringCellValue);
 				Assert.Equal("54", sheet.GetRow(6).GetCell(1).StringCellValue);
 			}
+
+			//## With the capture file gone, each content view tells so and the view goes on
+			File.Move(Path.Combine(dir, name), Path.Combine(dir, name + ".moved"));
+			List<string> shown = Ui.Messages(() => Ui.Field<RadioButton>(view, "rbText").Checked = true);
+			Assert.Equal(2, shown.Count);
+			Assert.All(shown, m => Assert.Contains(name, m));
 		}
 
 		[Fact]
@@ -163,6 +169,17 @@ namespace DrareDor.Tests
 			//## Unchecking Filter shows every frame again
 			Handler(view, "tbFilter_Click");
 			Assert.Equal(54, g.Rows.Count - 1);
+
+			//## In a segment's view a filter, here on a sequence number past 2^31, keeps to the segment's six frames
+			view = Ui.Open<uDecode>(main, "tab_Traffic", "grid_filter.pcap", "10.0.0.1 - 10.0.0.3");
+			g = Ui.Field<C1FlexGrid>(view, "gFrames");
+			column = Ui.Field<ToolStripComboBox>(view, "cboColumn");
+			op = Ui.Field<ToolStripComboBox>(view, "cboOperator");
+			Handler(view, "tbFilter_Click");
+			Assert.Empty(apply(13, 2, "3000000000"));
+			Assert.Equal(6, g.Rows.Count - 1);
+			Handler(view, "tbFilter_Click");
+			Assert.Equal(6, g.Rows.Count - 1);
 		}
 
 		[Fact]

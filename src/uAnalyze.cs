@@ -1418,7 +1418,7 @@ namespace DrareDor
 				dv.RowStateFilter = DataViewRowState.CurrentRows;
 				dv.RowFilter = criteria;
 				
-				if (dv.Table.DefaultView.Count > 0)
+				if (dv.Count > 0)
 				{
 					getRequestResponse(gFiles.Row);
 				}
@@ -2151,29 +2151,40 @@ namespace DrareDor
 			saveFileDialog.Filter = "Microsoft Excel (*.xls)|*.xls|Comma Separated (*.csv)|*.csv|Tab Deliminated (*.txt)|*.txt";
 			saveFileDialog.FilterIndex = 1;
 			
-			if (saveFileDialog.ShowDialog() == DialogResult.OK)
+			try
 			{
-				Cursor.Current = Cursors.WaitCursor;
-				Application.DoEvents();
-				Cursor.Current = Cursors.WaitCursor;
-				// The format follows the typed file extension, not the chosen filter.
-				// IncludeFixedCells writes the header row with the data.
-				switch(Path.GetExtension(saveFileDialog.FileName).ToUpper())
+				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					case ".XLS":
-						// Only the three listed extensions write a file. Any other extension
-						// writes nothing, but the message below is still shown.
-						gFiles.SaveGrid(saveFileDialog.FileName, FileFormatEnum.Excel, FileFlags.IncludeFixedCells);
-						break;
-					case ".CSV":
-						gFiles.SaveGrid(saveFileDialog.FileName, FileFormatEnum.TextComma, FileFlags.IncludeFixedCells);
-						break;
-					case ".TXT":
-						gFiles.SaveGrid(saveFileDialog.FileName, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
-						break;
+					Cursor.Current = Cursors.WaitCursor;
+					Application.DoEvents();
+					Cursor.Current = Cursors.WaitCursor;
+					// The format follows the typed file extension, not the chosen filter.
+					// IncludeFixedCells writes the header row with the data.
+					switch(Path.GetExtension(saveFileDialog.FileName).ToUpper())
+					{
+						case ".XLS":
+							// Only the three listed extensions write a file. Any other extension
+							// writes nothing and is told so.
+							gFiles.SaveGrid(saveFileDialog.FileName, FileFormatEnum.Excel, FileFlags.IncludeFixedCells);
+							break;
+						case ".CSV":
+							gFiles.SaveGrid(saveFileDialog.FileName, FileFormatEnum.TextComma, FileFlags.IncludeFixedCells);
+							break;
+						case ".TXT":
+							gFiles.SaveGrid(saveFileDialog.FileName, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
+							break;
+						default:
+							MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
+					}
+					Cursor.Current = Cursors.Default;
+					MessageBox.Show("The Object data has been successfully exported to " + saveFileDialog.FileName, "Export File Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
+			}
+			catch(Exception error)
+			{
 				Cursor.Current = Cursors.Default;
-				MessageBox.Show("The Object data has been successfully exported to " + saveFileDialog.FileName, "Export File Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(error.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

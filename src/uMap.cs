@@ -894,7 +894,8 @@ namespace DrareDor
 
 			for(int i = 0; i <= uIP.GetUpperBound(0); i++)
 			{
-				DataView sIPs = new DataView(sconn.ds.Tables[sFilename + "_segments"], "ip1 = '" + uIP[i].ToString().Replace("'", "''") + "'", "ip2", DataViewRowState.CurrentRows);
+				// Only the rows the map shows: a segment's map keeps its own segment filter.
+				DataView sIPs = new DataView(sconn.ds.Tables[sFilename + "_segments"], (dv.RowFilter.Length > 0 ? "(" + dv.RowFilter + ") and " : "") + "ip1 = '" + uIP[i].ToString().Replace("'", "''") + "'", "ip2", DataViewRowState.CurrentRows);
 
 				// One link is added for each row whose ip2 is also in uIP. Several rows between
 				// the same pair give several links, each with its own label.
@@ -987,23 +988,33 @@ namespace DrareDor
 			sfd.Title = "Export Conversation Map";
 			sfd.Filter = "Microsoft Excel (*.xls)|*.xls|Comma Separated (*.csv)|*.csv|Tab Deliminated (*.txt)|*.txt";
 			sfd.FilterIndex = 1; 
-			if ( sfd.ShowDialog() == DialogResult.OK ) 
+			try
 			{
-				// The file type follows the extension of the chosen name, not the selected filter.
-				switch (Path.GetExtension(sfd.FileName).ToUpper())
+				if ( sfd.ShowDialog() == DialogResult.OK ) 
 				{
-					case ".XLS" :
-						gSegments.SaveGrid(sfd.FileName, FileFormatEnum.Excel, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells) ;
-						break;
-					case ".CSV" :
-						gSegments.SaveGrid(sfd.FileName, FileFormatEnum.TextComma, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells) ;
-						break;
-					case ".TXT" :
-						gSegments.SaveGrid(sfd.FileName, FileFormatEnum.TextTab, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells) ;
-						break;
+					// The file type follows the extension of the chosen name, not the selected filter.
+					switch (Path.GetExtension(sfd.FileName).ToUpper())
+					{
+						case ".XLS" :
+							gSegments.SaveGrid(sfd.FileName, FileFormatEnum.Excel, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells) ;
+							break;
+						case ".CSV" :
+							gSegments.SaveGrid(sfd.FileName, FileFormatEnum.TextComma, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells) ;
+							break;
+						case ".TXT" :
+							gSegments.SaveGrid(sfd.FileName, FileFormatEnum.TextTab, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells) ;
+							break;
+						default:
+							MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
+					}
+					Cursor.Current = Cursors.Default;
+					MessageBox.Show("The Conversation Map data has been successfully exported to " + sfd.FileName, "Export File Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
-				Cursor.Current = Cursors.Default;
-				MessageBox.Show("The Conversation Map data has been successfully exported to " + sfd.FileName, "Export File Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			catch(Exception err)
+			{
+				MessageBox.Show(err.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

@@ -243,7 +243,7 @@ namespace DrareDor
                     Cursor.Current = Cursors.WaitCursor;
 
                     // The format comes from the typed extension, not from FilterIndex. Any other
-                    // extension writes no file, yet the success message below still appears.
+                    // extension writes no file and is told so.
                     switch (Path.GetExtension(saveDialog.FileName).ToUpper())
                     {
                         case ".XLS":
@@ -256,6 +256,9 @@ namespace DrareDor
                         case ".TXT":
                             gData.SaveGrid(saveDialog.FileName, C1.Win.C1FlexGrid.FileFormatEnum.TextTab, C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells);
                             break;
+                        default:
+                            MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                     }
 
                     Cursor.Current = Cursors.Default;
@@ -718,9 +721,12 @@ namespace DrareDor
         }
         private void tbReset_Click(object sender, System.EventArgs e)
         {
-            // Restores the default link values and recalculates for the selected scenario.
+            // Restores the default link values and recalculates for the selected scenario, if any.
             getOriginalMetrics();
-            getResponseTimes(cboScenario.SelectedItem.ToString());
+            if (cboScenario.Items.Count > 0)
+            {
+                getResponseTimes(cboScenario.SelectedItem.ToString());
+            }
         }        
         private void ResetAxesAndView3D()
         {
@@ -806,11 +812,13 @@ namespace DrareDor
                             // Draw Minor Label
                             if (preText == 0 || (Math.Abs(preText - yPos) >= hMinorLabel))
                             {
-                                StringFormat sf1 = new StringFormat();
-                                sf1.Alignment = StringAlignment.Far;
-                                sf1.LineAlignment = StringAlignment.Center;
+                                using (StringFormat sf1 = new StringFormat())
+                                {
+                                    sf1.Alignment = StringAlignment.Far;
+                                    sf1.LineAlignment = StringAlignment.Center;
 
-                                g.DrawString(vlabel.Text, xAxis.Font, Brushes.Black, new PointF(rcXAxis.Left, yPos), sf1);
+                                    g.DrawString(vlabel.Text, xAxis.Font, Brushes.Black, new PointF(rcXAxis.Left, yPos), sf1);
+                                }
                                 preText = yPos;
                             }
                         }
@@ -916,7 +924,10 @@ namespace DrareDor
             cLatency =  Convert.ToDouble(bag["Latency (ms)"]);
             cAvailableBandwidth = Convert.ToDouble(bag["Usable Bandwidth (%)"]);
 
-            getResponseTimes(cboScenario.SelectedItem.ToString());
+            if (cboScenario.Items.Count > 0)
+            {
+                getResponseTimes(cboScenario.SelectedItem.ToString());
+            }
         }
 
         private void tbEditScenario_Click(object sender, System.EventArgs e)

@@ -153,6 +153,8 @@ namespace DrareDor.Tests
 				Assert.StartsWith("HTTP/1.1 404 Not Found", Ui.Field<TextBox>(view, "txtResponse").Text);
 				Assert.Equal(new[] { string.Format(Properties.Resources.RES_0178, "GET/missing.gif") }, Dialogs(() => Ui.Call(view, "tbFrames_Click", null, null)));
 				Assert.Equal(new[] { Properties.Resources.RES_0149 }, Dialogs(() => Ui.Call(view, "tbCodes_Click", null, null)));
+				//## An export to a place that cannot be written is told, and the view goes on
+				Assert.Contains("/proc/objects.csv", Assert.Single(Ui.Messages(() => Ui.Choose("/proc/objects.csv", () => Ui.Call(view, "tbExport_Click", null, null)))));
 			}
 		}
 
@@ -212,6 +214,24 @@ namespace DrareDor.Tests
 				dv = Ui.Field<DataView>(view, "dv");
 				Assert.Equal(10, dv.Cast<DataRowView>().First(r => (string)r["name"] == "Current Speed")["bandwidth"]);
 				Assert.All(dv.Cast<DataRowView>().Where(r => (string)r["name"] != "Current Speed"), r => Assert.DoesNotContain(r["response"], before));
+			}
+		}
+
+		[Fact]
+		public void PredictWithNoScenarioLeftTakesResetAndLinkEdits()
+		{
+			using (fMain main = Ui.Start())
+			{
+				Singleton.GetSingleton().userPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "charts-" + Guid.NewGuid().ToString("N"))).FullName;
+				new cSettings().delScenario("Default");
+				uPredict view = Open<uPredict>(main, "charts-noscenario.pcap", Web, "tab_Predict");
+				Assert.Empty(Ui.Field<ToolStripComboBox>(view, "cboScenario").Items);
+				Assert.Empty(Ui.Messages(() =>
+				{
+					Ui.Call(view, "tbReset_Click", null, null);
+					Ui.Field<PropertyTable>(view, "bag")["Latency (ms)"] = 300;
+					Ui.Call(view, "propertyGrid1_PropertyValueChanged", null, null);
+				}));
 			}
 		}
 

@@ -23,11 +23,12 @@ namespace DrareDor.Tests
 		[Fact]
 		public void MapsEachAddressAndSegmentWithTheMetric()
 		{
-			//## 110.0.0.1 talks first, then 10.0.0.1, the end of its address, and a third host
+			//## 110.0.0.1 talks first, then 10.0.0.1, the end of its address, a third host, and 10.0.0.1 to itself
 			string file = Path.Combine(Path.GetTempPath(), "maptest.pcap");
 			Captures.Pcap(file, Exchange("110.0.0.1", "10.0.0.1", 0, "200 OK")
 				.Concat(Exchange("192.168.1.5", "10.0.0.1", 10000, "404 Not Found"))
-				.Concat(Exchange("110.0.0.1", "192.168.1.5", 20000, "200 OK")).ToList());
+				.Concat(Exchange("110.0.0.1", "192.168.1.5", 20000, "200 OK"))
+				.Concat(Exchange("10.0.0.1", "10.0.0.1", 30000, "200 OK")).ToList());
 			fMain main = Ui.Start();
 			Ui.Import(main, file);
 			DataTable segments = Singleton.GetSingleton().ds.Tables["maptest.pcap_segments"];
@@ -50,7 +51,7 @@ namespace DrareDor.Tests
 				Assert.Equal(segments.Rows.Cast<DataRow>().Select(r => r["ip1"] + " " + r["ip2"] + " " + r[metric.Item2] + metric.Item3).OrderBy(s => s),
 					Ui.Field<List<GoLabeledLink>>(doc.LinksLayer, "Links").Select(l => text(l.FromPort) + " " + text(l.ToPort) + " " + l.MidLabel.Text).OrderBy(s => s));
 			}
-			Assert.Equal(3, segments.Rows.Count);
+			Assert.Equal(4, segments.Rows.Count);
 
 			//## Print on a machine with no printer: OK in the print dialog tells so, and the map stays
 			using (Timer ok = new Timer { Interval = 100 })
@@ -64,6 +65,12 @@ namespace DrareDor.Tests
 				Assert.Equal(new[] { "No printers are installed." }, Ui.Messages(() => Ui.Call(map, "tbPrint_Click", null, null)));
 			}
 			Assert.Equal(3, Ui.Field<List<GoBasicNode>>(doc, "nodes").Count);
+
+			//## A segment's map links its two addresses once, without 10.0.0.1's talk to itself
+			map = Ui.Open<uMap>(main, "tab_Map", "maptest.pcap", "110.0.0.1 - 10.0.0.1");
+			timer = Ui.Field<Timer>(map, "timerDraw");
+			while (timer.Enabled) Application.DoEvents();
+			Assert.Single(Ui.Field<List<GoLabeledLink>>(Ui.Field<GoView>(map, "goView1").Document.LinksLayer, "Links"));
 			main.Close();
 			File.Delete(file);
 		}

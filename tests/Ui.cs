@@ -54,6 +54,31 @@ namespace DrareDor.Tests
 			return texts;
 		}
 
+		/// <summary>
+		/// Runs action and answers the file dialog it shows as a user would: types path as the file
+		/// name and presses Save (or Open).
+		/// </summary>
+		public static void Choose(string path, Action action)
+		{
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form f in new List<Form>(Forms()))
+					{
+						if (f.GetType().Name == "DialogForm")
+						{
+							object dialog = f.GetType().GetField("owner", Any).GetValue(f);
+							((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+							((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+		}
+
 		static IEnumerable<Form> Forms()
 		{
 			foreach (Form f in Application.OpenForms) yield return f;

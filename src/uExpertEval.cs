@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.Data;
 using System.IO;
@@ -101,8 +102,9 @@ namespace DrareDor
         /// </summary>
         private int mailport = 25;
         private string ftpServer = "ftp://www.solsavex.example";
-        private string username = "<ftp-username>";
-        private string password = "<ftp-password>";
+        // The logins are settings of the program's configuration file, not of its code.
+        private string username = ConfigurationManager.AppSettings["ftpUsername"];
+        private string password = ConfigurationManager.AppSettings["ftpPassword"];
 
         public uExpertEval()
         {
@@ -168,14 +170,14 @@ namespace DrareDor
         }
 
         /// <summary>
-        /// Validation runs on the UI thread. The actual sending is deferred to the timer, and Send
-        /// stays disabled until the tick finishes or fails.
+        /// Validation runs on the UI thread. The actual sending is deferred to the timer, and Send,
+        /// Remove and Clear stay disabled until the tick finishes or fails.
         /// </summary>
         private void bSend_Click(object sender, System.EventArgs e)
         {
             if (validateBeforeSend())
             {
-                bSend.Enabled = false;
+                bSend.Enabled = bRemove.Enabled = bClear.Enabled = false;
                 timer1.Enabled = true;
             }
         }
@@ -300,7 +302,8 @@ namespace DrareDor
                 // has already been sent, but the confirmation is not, and the form keeps its
                 // contents for another attempt.
                 SmtpClient client = new SmtpClient("mail.solsavex.example", mailport);
-                client.Credentials = new System.Net.NetworkCredential("<smtp-username>", "<smtp-password>");
+                client.Credentials = new System.Net.NetworkCredential(ConfigurationManager.AppSettings["smtpUsername"], ConfigurationManager.AppSettings["smtpPassword"]);
+                client.EnableSsl = true;
                 client.Send(msg);
 
                 progressBar.PerformStep();
@@ -348,14 +351,15 @@ namespace DrareDor
                     newMsg.Body = newMsg.Body + lvFiles.Items[i].Text + "\r\n";
                 }
                 SmtpClient newClient = new SmtpClient("mail.solsavex.example", mailport);
-                newClient.Credentials = new System.Net.NetworkCredential("<smtp-username>", "<smtp-password>");
+                newClient.Credentials = new System.Net.NetworkCredential(ConfigurationManager.AppSettings["smtpUsername"], ConfigurationManager.AppSettings["smtpPassword"]);
+                newClient.EnableSsl = true;
                 newClient.Send(newMsg);
 
                 //send thank-you
                 MessageBox.Show(this, resx.GetString("RES_2072") + "\r\n\n" + resx.GetString("RES_2073"), resx.GetString("RES_2000"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtStatus.Text = resx.GetString("RES_2074");
                 progressBar.Visible = false;
-                bSend.Enabled = true;
+                bSend.Enabled = bRemove.Enabled = bClear.Enabled = true;
                 // Only the problem fields and file list are cleared. Contact details and the team
                 // list stay for the next issue.
                 txtTitle.Text = "";
@@ -372,7 +376,7 @@ namespace DrareDor
                 MessageBox.Show(ex.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtStatus.Text = "Status: Error - " + ex.Message + "  Please contact SolsaVex Support.";
                 progressBar.Visible = false;
-                bSend.Enabled = true;
+                bSend.Enabled = bRemove.Enabled = bClear.Enabled = true;
                 Cursor.Current = Cursors.Default;
             }
 
@@ -407,10 +411,12 @@ namespace DrareDor
                     request.Credentials = c2;
 
                     // KeepAlive false closes the control connection after each file. A null Proxy
-                    // sends the request directly rather than through the default proxy.
+                    // sends the request directly rather than through the default proxy. The login
+                    // and the file go over TLS.
                     request.Method = WebRequestMethods.Ftp.UploadFile;
                     request.KeepAlive = false;
                     request.Proxy = null;
+                    request.EnableSsl = true;
 
                     // Arguments are the 1-based file position, the total count and the full local
                     // path. For example, the second of three files gives "2" and "3".
@@ -440,6 +446,7 @@ namespace DrareDor
                     requestStream.Close();
 
                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                    response.Close();
 
                     // Close streams
                     if (requestStream != null)

@@ -781,6 +781,10 @@ namespace DrareDor
                         case ".TXT":
                             gData.SaveGrid(fd.FileName, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
                             break;
+
+                        default:
+                            MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                     }
 				
 		           	Cursor.Current = Cursors.Default;

@@ -360,8 +360,7 @@ namespace DrareDor
 					Cursor.Current = Cursors.WaitCursor;
 
 					// The format follows the extension of the chosen name, not the filter index,
-					// compared case-insensitively. Any other extension falls through without
-					// saving.
+					// compared case-insensitively. Any other extension saves nothing and says so.
 					switch (Path.GetExtension(dlg.FileName).ToUpper())
 					{
 						case ".XLS":
@@ -376,7 +375,8 @@ namespace DrareDor
 							gData.SaveGrid(dlg.FileName, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
 							break;
 						default:
-							break;
+							MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
 					}
 
 					Cursor.Current = Cursors.Default;

@@ -1153,6 +1153,9 @@ namespace DrareDor
 						case ".TXT":
 							gData.SaveGrid(dlgSaveWork.FileName, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
 							break;
+						default:
+							MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
 					}
 					
 					Cursor.Current		= Cursors.Default;

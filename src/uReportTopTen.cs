@@ -1262,6 +1262,9 @@ namespace DrareDor
 						case ".TXT":
 							gData.SaveGrid(sd.FileName,C1.Win.C1FlexGrid.FileFormatEnum.TextTab,C1.Win.C1FlexGrid.FileFlags.IncludeFixedCells);
 							break;
+						default:
+							MessageBox.Show(resx.GetString("RES_0269"), resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
 					}
 					Cursor.Current = Cursors.Default;
 					MessageBox.Show(string.Format(resx.GetString("RES_0179"),sd.FileName),resx.GetString("RES_0180"),MessageBoxButtons.OK,MessageBoxIcon.Information);

@@ -990,14 +990,13 @@ namespace DrareDor
 					ip2 = null;
 				}
 				// The initial view also uses a value cut-off, taken at the 10th row by size. Ties
-				// at that size can show more than 10 rows. Setting RowFilter here replaces
-				// whatever filter the view held.
+				// at that size can show more than 10 rows. A segment's address filter is kept.
 				if (dv.Count >10) {
 					int counter = 0;
 					foreach (DataRowView dr in dv) {
 						counter ++;
 						if (counter==10) {
-							dv.RowFilter = "size >= "+dr["size"].ToString();
+							dv.RowFilter = (sSegment==null ? "" : "("+dv.RowFilter+") and ")+"size >= "+dr["size"].ToString();
 							break;
 						}
 					}
@@ -1481,6 +1480,8 @@ namespace DrareDor
 			} else if (cboProtocol.Text==resx.GetString("RES_0198")) {
 				ft = "protocol = 'HTTP' or protocol = 'HTTPS'";
 			}
+			// In a segment, the protocol filter is kept within the segment's addresses.
+			if (sSegment!=null) ft = "("+ft+") and "+dv.RowFilter;
 			// The count option is applied as a value cut-off, not a row limit. The N-th row of the
 			// sorted view sets the threshold, and the filter keeps every row at or above it. With
 			// values 9,8,8,8 and N=2, the threshold is 8, so four rows show.

@@ -19,9 +19,10 @@ namespace DrareDor.Tests
 	{
 		const string Web = "10.0.0.1 - 10.0.0.2", Api = "10.0.0.1 - 10.0.0.3";
 
-		// Client 10.0.0.1 fetches five objects from 10.0.0.2 (a 404 and a 500 among them) and seven
-		// from 10.0.0.3 (all 200), each on its own port; a response body of n KB is n frames of 1024 bytes.
-		static string Capture(string name)
+		// Client 10.0.0.1 fetches five objects from 10.0.0.2 (a 404 and a 500 among them) and seven,
+		// plus one per moreApi, from 10.0.0.3 (all 200), each on its own port; a response body of n KB
+		// is n frames of 1024 bytes.
+		static string Capture(string name, params int[] moreApi)
 		{
 			var frames = new List<(ulong, byte[])>();
 			int port = 50000;
@@ -45,7 +46,7 @@ namespace DrareDor.Tests
 			Obj("10.0.0.2", 200, 260, "/missing.gif", "404 Not Found", 0);
 			Obj("10.0.0.2", 400, 1300, "/app.js", "200 OK", 1);
 			Obj("10.0.0.2", 500, 540, "/err.cgi", "500 Internal Server Error", 0);
-			int[] kbs = { 2, 4, 5, 7, 8, 9, 10 };
+			int[] kbs = new[] { 2, 4, 5, 7, 8, 9, 10 }.Concat(moreApi).ToArray();
 			for (int i = 0; i < kbs.Length; i++)
 				Obj("10.0.0.3", 2000 + 300 * i, 2030 + 300 * i, "/api/" + (i + 1), "200 OK", kbs[i]);
 			frames.Sort((a, b) => a.Item1.CompareTo(b.Item1));
@@ -331,6 +332,15 @@ namespace DrareDor.Tests
 				protocol.SelectedIndex = 3;
 				count.SelectedIndex = 0;
 				Assert.Equal(10, Labels(chart).Length);
+
+				//## A segment's report keeps to the segment's objects, at the start and after a new choice
+				Ui.Import(main, Capture("charts-topten-api.pcap", 3, 3, 3, 3));
+				view = Ui.Open<uReportTopTen>(main, "report_Top10", "charts-topten-api.pcap", Api);
+				Assert.Equal(10, Labels(Chart(view)).Length);
+				Assert.All(Labels(Chart(view)), l => Assert.StartsWith("GET/api/", l));
+				Ui.Field<ToolStripComboBox>(view, "cboCount").SelectedIndex = 4;
+				Assert.Equal(11, Labels(Chart(view)).Length);
+				Assert.All(Labels(Chart(view)), l => Assert.StartsWith("GET/api/", l));
 			}
 		}
 

@@ -274,9 +274,11 @@ namespace DrareDor
             // 
             // menuRequestName
             // 
+            this.menuRequestName.CheckOnClick = true;
             this.menuRequestName.Name = "menuRequestName";
             this.menuRequestName.Size = new System.Drawing.Size(178, 22);
             this.menuRequestName.Text = "menuRequestName";
+            this.menuRequestName.Click += new System.EventHandler(this.menuRequestName_Click);
             // 
             // toolStripSeparator2
             // 
@@ -721,9 +723,11 @@ namespace DrareDor
             // 
             // menuResponseName
             // 
+            this.menuResponseName.CheckOnClick = true;
             this.menuResponseName.Name = "menuResponseName";
             this.menuResponseName.Size = new System.Drawing.Size(185, 22);
             this.menuResponseName.Text = "menuResponseName";
+            this.menuResponseName.Click += new System.EventHandler(this.menuResponseName_Click);
             // 
             // toolStripMenuItem8
             // 
@@ -1310,6 +1314,11 @@ namespace DrareDor
 			setColumn("rptobjthru", "response_end_time", menuResponseEnded.Checked);
 		}
 
+		private void menuRequestName_Click(object sender, System.EventArgs e)
+		{
+			setColumn("rptobjthru", "request_name", menuRequestName.Checked);
+		}
+
 		private void menuRequestIP_Click(object sender, System.EventArgs e)
 		{
 			setColumn("rptobjthru", "request_ip", menuRequestIP.Checked);
@@ -1318,6 +1327,11 @@ namespace DrareDor
 		private void menuRequestPort_Click(object sender, System.EventArgs e)
 		{
 			setColumn("rptobjthru", "request_port", menuRequestPort.Checked);
+		}
+
+		private void menuResponseName_Click(object sender, System.EventArgs e)
+		{
+			setColumn("rptobjthru", "response_name", menuResponseName.Checked);
 		}
 
 		private void menuResponseIP_Click(object sender, System.EventArgs e)
@@ -1906,8 +1920,6 @@ namespace DrareDor
                                     menuResponseEnded.Checked       = Convert.ToBoolean(dt.GetValue(2));
                                     break;
                                 case "request_name":
-                                    // The request and response name items lack CheckOnClick, so
-                                    // this is the only place that sets their check mark.
                                     menuRequestName.Checked         = Convert.ToBoolean(dt.GetValue(2));
                                     break;
                                 case "request_ip":

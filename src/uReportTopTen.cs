@@ -669,6 +669,7 @@ namespace DrareDor
 			// 
 			// menuRequestName
 			// 
+			this.menuRequestName.CheckOnClick = true;
 			this.menuRequestName.Name = "menuRequestName";
 			this.menuRequestName.Size = new System.Drawing.Size(178, 22);
 			this.menuRequestName.Text = "menuRequestName";
@@ -714,6 +715,7 @@ namespace DrareDor
 			// 
 			// menuResponseName
 			// 
+			this.menuResponseName.CheckOnClick = true;
 			this.menuResponseName.Name = "menuResponseName";
 			this.menuResponseName.Size = new System.Drawing.Size(185, 22);
 			this.menuResponseName.Text = "menuResponseName";

@@ -333,6 +333,14 @@ namespace DrareDor.Tests
 				count.SelectedIndex = 0;
 				Assert.Equal(10, Labels(chart).Length);
 
+				//## The host name items hide their columns, as the other column items do
+				Singleton.GetSingleton().userPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "charts-" + Guid.NewGuid().ToString("N"))).FullName;
+				foreach (var (item, column) in new[] { ("menuRequestName", "request_name"), ("menuResponseName", "response_name") })
+				{
+					Ui.Field<ToolStripMenuItem>(view, item).PerformClick();
+					Assert.False(Ui.Field<C1.Win.C1FlexGrid.C1FlexGrid>(view, "gData").Cols[column].Visible);
+				}
+
 				//## A segment's report keeps to the segment's objects, at the start and after a new choice
 				Ui.Import(main, Capture("charts-topten-api.pcap", 3, 3, 3, 3));
 				view = Ui.Open<uReportTopTen>(main, "report_Top10", "charts-topten-api.pcap", Api);

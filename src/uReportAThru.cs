@@ -623,7 +623,7 @@ namespace DrareDor
 						row["arrival"] = Convert.ToDateTime(per_second_timestamp[t]);
 						row["size"] = Convert.ToDouble(per_second_size[t]);
 						// Bytes in the second divided by 1024. For example, 3072 bytes gives 3.0,
-						// which the grid shows through the "#,##0.0 Kbps" format.
+						// which the grid shows through the "#,##0.0 KB/s" format.
 						row["throughput"] = Convert.ToDouble(per_second_size[t])/1024;
 						ds.Tables["appthroughput"].Rows.Add(row);
 
@@ -886,7 +886,7 @@ namespace DrareDor
                 gData.Cols["arrival"].Format = "dd-MMM-yyyy hh:mm:ss.fff tt";
                 gData.Cols["size"].Width = 80;
                 gData.Cols["throughput"].Width = 80;
-                gData.Cols["throughput"].Format = "#,##0.0 Kbps";
+                gData.Cols["throughput"].Format = "#,##0.0 KB/s";
 
                 // text alignments
                 gData.Cols["segment"].TextAlign = TextAlignEnum.LeftCenter;

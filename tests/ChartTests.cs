@@ -371,7 +371,8 @@ namespace DrareDor.Tests
 		{
 			using (fMain main = Ui.Start())
 			{
-				C1Chart chart = Chart(Open<uReportAThru>(main, "charts-athru.pcap", null, "report_AppThroughput"));
+				uReportAThru view = Open<uReportAThru>(main, "charts-athru.pcap", null, "report_AppThroughput");
+				C1Chart chart = Chart(view);
 				Assert.Equal(new[] { Web, Api }, Series(chart).Select(s => s.Label).OrderBy(l => l));
 				foreach (ChartDataSeries s in Series(chart))
 					Assert.Equal(new object[] { 0.0, 1.0, 2.0, 3.0, 4.0 }, Points(s.X, s.PointData.Length));
@@ -382,6 +383,10 @@ namespace DrareDor.Tests
 				Assert.Equal(4, chart.ChartArea.AxisX.Max);
 				Assert.Equal(0, chart.ChartArea.AxisY.Min);
 				Assert.True(Series(chart).All(s => Points(s.Y, 5).All(y => (double)y <= chart.ChartArea.AxisY.Max)));
+				//## The grid gives each second's bytes as kilobytes per second
+				C1.Win.C1FlexGrid.C1FlexGrid grid = Ui.Field<C1.Win.C1FlexGrid.C1FlexGrid>(view, "gData");
+				int row = Enumerable.Range(1, grid.Rows.Count - 1).First(r => (double)grid.GetData(r, "size") > 0);
+				Assert.Equal(((double)grid.GetData(row, "size") / 1024).ToString("#,##0.0") + " KB/s", grid.GetDataDisplay(row, "throughput"));
 			}
 		}
 	}

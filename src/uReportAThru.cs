@@ -750,7 +750,7 @@ namespace DrareDor
             try
             {   
                	Cursor.Current = Cursors.WaitCursor;
-                SaveFileDialog fd = new SaveFileDialog();
+                using SaveFileDialog fd = new SaveFileDialog();
                 fd.Title = resx.GetString("RES_0235");
                 fd.Filter = "Microsoft Excel (*.xls)|*.xls|Comma Separated (*.csv)|*.csv|Tab Deliminated (*.txt)|*.txt";
                 fd.FilterIndex = 1;

@@ -240,7 +240,7 @@ namespace DrareDor
 					// oversized value throws and is reported by the catch below.
 					uDecode o = new uDecode(gData.GetData(gData.Row, "filename").ToString(), null, true, Convert.ToUInt32(gData.GetData(gData.Row, "acknowledgement")), Convert.ToInt32(gData.GetData(gData.Row, "request_frame")));
 
-					fFrames frm = new fFrames();
+					using fFrames frm = new fFrames();
 					frm.Text = string.Format(resx.GetString("RES_0178"), gData.GetData(gData.Row, "object_name"));
 					frm.Controls.Add(o);
 					o.Dock = DockStyle.Fill;
@@ -282,7 +282,7 @@ namespace DrareDor
 				{
 					uDecode o = new uDecode(gData.GetData(gData.Row, "filename").ToString(), null, true, Convert.ToUInt32(gData.GetData(gData.Row, "acknowledgement")), Convert.ToInt32(gData.GetData(gData.Row, "request_frame")));
 
-					fFrames frm = new fFrames();
+					using fFrames frm = new fFrames();
 					frm.Text = string.Format(resx.GetString("RES_0178"), gData.GetData(gData.Row, "object_name"));
 					frm.Controls.Add(o);
 					o.Dock = DockStyle.Fill;
@@ -306,7 +306,7 @@ namespace DrareDor
 					// cell value.
 					uWeb o = new uWeb("http://www.support-portal.example/nssupport/default.aspx?" + gData.GetDataDisplay(gData.Row, "protocol") + gData.GetDataDisplay(gData.Row, "error_code"));
 
-					fFrames frm = new fFrames();
+					using fFrames frm = new fFrames();
 					frm.Text = string.Format(resx.GetString("RES_0150"), gData.GetDataDisplay(gData.Row, "protocol"), gData.GetDataDisplay(gData.Row, "error_code"));
 					frm.Controls.Add(o);
 					o.Dock = DockStyle.Fill;
@@ -345,7 +345,7 @@ namespace DrareDor
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				SaveFileDialog dlg = new SaveFileDialog();
+				using SaveFileDialog dlg = new SaveFileDialog();
 				dlg.Title = resx.GetString("RES_0107");
 				dlg.Filter = "Microsoft Excel (*.xls)|*.xls|Comma Separated (*.csv)|*.csv|Tab Deliminated (*.txt)|*.txt";
 				dlg.FilterIndex = 1;

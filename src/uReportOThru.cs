@@ -982,7 +982,7 @@ namespace DrareDor
 					// request_frame to an int. A failed conversion ends in the catch below.
 					uDecode ucDecode = new uDecode(gData.GetData(gData.Row, "filename").ToString(), null, true, Convert.ToUInt32(gData.GetData(gData.Row, "acknowledgement")), Convert.ToInt32(gData.GetData(gData.Row, "request_frame")));
 
-					fFrames formFrames = new fFrames();
+					using fFrames formFrames = new fFrames();
 				
 					formFrames.Text = string.Format(resx.GetString("RES_0178"), gData.GetData(gData.Row, "object_name"));
 					formFrames.Controls.Add(ucDecode);
@@ -1058,7 +1058,7 @@ namespace DrareDor
 				{
 					uDecode ucDecode = new uDecode(gData.GetData(gData.Row, "filename").ToString(), null, true, Convert.ToUInt32(gData.GetData(gData.Row, "acknowledgement")), Convert.ToInt32(gData.GetData(gData.Row, "request_frame")));
 
-					fFrames formFrames = new fFrames();
+					using fFrames formFrames = new fFrames();
 				
 					formFrames.Text = string.Format(resx.GetString("RES_0178"), gData.GetData(gData.Row, "object_name"));
 					formFrames.Controls.Add(ucDecode);
@@ -1085,7 +1085,7 @@ namespace DrareDor
 					// "HTTP" and "404" give "HTTP404".
 					uWeb ucWeb = new uWeb("http://support.example/nssupport/default.aspx?" + gData.GetDataDisplay(gData.Row, "protocol") + gData.GetDataDisplay(gData.Row, "error_code"));
 
-					fFrames formFrames = new fFrames();
+					using fFrames formFrames = new fFrames();
 				
 					formFrames.Text = string.Format(resx.GetString("RES_0150"), gData.GetDataDisplay(gData.Row, "protocol"), gData.GetDataDisplay(gData.Row, "error_code"));
 					formFrames.Controls.Add(ucWeb);
@@ -1128,7 +1128,7 @@ namespace DrareDor
 			{
 				Cursor.Current = Cursors.WaitCursor;
 			
-				SaveFileDialog dlgSaveWork = new SaveFileDialog();
+				using SaveFileDialog dlgSaveWork = new SaveFileDialog();
 				
 				dlgSaveWork.Title		= resx.GetString("RES_0107");
 				dlgSaveWork.Filter		= "Microsoft Excel (*.xls)|*.xls|Comma Separated (*.csv)|*.csv|Tab Deliminated (*.txt)|*.txt";

@@ -1083,7 +1083,7 @@ namespace DrareDor
 				// open the decode form
 				if (gData.Rows.Count>1) {
 					uDecode uD = new uDecode(gData.GetData(gData.Row,"filename").ToString(),null,true,Convert.ToUInt32(gData.GetData(gData.Row,"acknowledgement")),Convert.ToInt32(gData.GetData(gData.Row,"request_frame")));
-					fFrames f = new fFrames();
+					using fFrames f = new fFrames();
 					f.Text = string.Format(resx.GetString("RES_0178"),gData.GetData(gData.Row,"object_name"));
 					f.Controls.Add(uD);
 					uD.Dock=DockStyle.Fill;
@@ -1185,7 +1185,7 @@ namespace DrareDor
 				// open the decode form
 				if (gData.Rows.Count>1) {
 					uDecode uD = new uDecode(gData.GetData(gData.Row,"filename").ToString(),null,true,Convert.ToUInt32(gData.GetData(gData.Row,"acknowledgement")),Convert.ToInt32(gData.GetData(gData.Row,"request_frame")));
-					fFrames f = new fFrames();
+					using fFrames f = new fFrames();
 					f.Text = string.Format(resx.GetString("RES_0178"),gData.GetData(gData.Row,"object_name"));
 					f.Controls.Add(uD);
 					uD.Dock=DockStyle.Fill;
@@ -1206,7 +1206,7 @@ namespace DrareDor
 				if (gData.Rows.Count>1) {
 					uWeb uW = new uWeb("http://www.vendor.example/nssupport/default.aspx?"+gData.GetDataDisplay(gData.Row,"protocol")+gData.GetDataDisplay(gData.Row,"error_code"));
 
-					fFrames f = new fFrames();
+					using fFrames f = new fFrames();
 					f.Text = string.Format(resx.GetString("RES_0150"),gData.GetDataDisplay(gData.Row,"protocol"),gData.GetDataDisplay(gData.Row,"error_code"));
 					f.Controls.Add(uW);
 					uW.Dock=DockStyle.Fill;
@@ -1241,7 +1241,7 @@ namespace DrareDor
 			Cursor.Current = Cursors.WaitCursor;
 			try {
 				Cursor.Current = Cursors.WaitCursor;
-				SaveFileDialog sd = new SaveFileDialog();
+				using SaveFileDialog sd = new SaveFileDialog();
 				sd.Title = resx.GetString("RES_0107");
 				sd.Filter = "Microsoft Excel (*.xls)|*.xls|Comma Separated (*.csv)|*.csv|Tab Deliminated (*.txt)|*.txt";
 				sd.FilterIndex = 1;

@@ -659,6 +659,7 @@ namespace DrareDor
 			catch(Exception err)
 			{
             	Cursor.Current = Cursors.Default;
+				gData.Redraw = true;
 				MessageBox.Show(err.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
         } // end of ucReportAThru_Load()
@@ -678,8 +679,8 @@ namespace DrareDor
         
         private void c1Chart1_DoubleClick(object sender, System.EventArgs e)
         {
-            // This restores automatic axis ranges after a zoom. Its 3D angles of 30/30/30 differ
-            // from the 45/45/10 set in configureChart.
+            // This restores automatic axis ranges after a zoom, and the 45/45/10 3D view set in
+            // configureChart.
             ResetAxesAndView3D();
             resetLabels();
         } // end of c1Chart1_DoubleClick()
@@ -1015,9 +1016,9 @@ namespace DrareDor
 
             // reset viewing angle for 3D charts
             View3D view3D = c1Chart1.ChartArea.PlotArea.View3D;
-            view3D.Depth = 30;
-            view3D.Rotation = 30;
-            view3D.Elevation = 30;
+            view3D.Depth = 10;
+            view3D.Rotation = 45;
+            view3D.Elevation = 45;
             
             c1Chart1.Repaint = true;
         } // end of ResetAxesAndView3D()
@@ -1047,10 +1048,10 @@ namespace DrareDor
                     int x = 0, y = 0;
                     if (cg.DataCoordToCoord(label.NumericValue, 0, ref x, ref y))
                     {	
-                        if (topScreenCoord == 0 || Math.Abs(topScreenCoord - y) >= minHeight)
+                        if (topScreenCoord == 0 || Math.Abs(topScreenCoord - x) >= minHeight)
                         {	
                             visible = true;
-                            topScreenCoord = y;
+                            topScreenCoord = x;
                         }
                     }
                 }

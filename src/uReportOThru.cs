@@ -949,6 +949,8 @@ namespace DrareDor
 			catch(Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
+				gData.Redraw = true;
+				this.Visible = true;
 
 				MessageBox.Show(exc.Message, resx.GetString("RES_0005"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -1412,9 +1414,9 @@ namespace DrareDor
 			axis.AutoMin = true;
 			
 			View3D v = c1Chart1.ChartArea.PlotArea.View3D;
-			v.Depth		= 30;
-			v.Rotation	= 30;
-			v.Elevation = 30;
+			v.Depth		= 10;
+			v.Rotation	= 45;
+			v.Elevation = 45;
 
 			c1Chart1.Repaint = true;
 		}

@@ -1804,10 +1804,10 @@ namespace DrareDor
 
 			// reset the view
 			C1.Win.C1Chart.View3D view = c1Chart1.ChartArea.PlotArea.View3D;
-			// The view returns to 30, 30, 30 here, not to the 45, 45, 10 set in configureChart.
-			view.Depth = 30;
-			view.Rotation = 30;
-			view.Elevation = 30;
+			// The view returns to the 45, 45, 10 set in configureChart.
+			view.Depth = 10;
+			view.Rotation = 45;
+			view.Elevation = 45;
 
 			c1Chart1.Repaint = true;
 		}

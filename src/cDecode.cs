@@ -2675,11 +2675,11 @@ namespace DrareDor
 
 		private String decodeDescription_TCP(String sHex, int offset, int vistawireless)
 		{
-			// PadLeft(6) keeps the six low flag bits in order when the byte is below 64. The bits
-			// are read left to right as urgent, ack, push, reset, syn and fin.
+			// The mask keeps the six low flag bits (ECN bits above them aside) and PadLeft(6) keeps
+			// them in order. The bits are read left to right as urgent, ack, push, reset, syn and fin.
 			Byte i = Byte.Parse(sHex.Substring(94 + offset + vistawireless, 2).ToUpper(), System.Globalization.NumberStyles.HexNumber);
-			String strBin = System.Convert.ToString(i, 2).PadLeft(6, '0');
-			String s = null;
+			String strBin = System.Convert.ToString(i & 0x3F, 2).PadLeft(6, '0');
+			String s = "";
 
 
 			if (Convert.ToInt16(strBin.Substring(0, 1)) > 0) s = "Urgent Data; ";
@@ -2689,7 +2689,7 @@ namespace DrareDor
 			if (Convert.ToInt16(strBin.Substring(4, 1)) > 0) s += "Synchronize; ";
 			if (Convert.ToInt16(strBin.Substring(5, 1)) > 0) s += "Fin - No More Data; ";
 
-			// s stays null when no flag bit is set.
+			// s stays empty when no flag bit is set.
 			s = s.Trim();
 			s = s.TrimEnd(';');
 

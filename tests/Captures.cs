@@ -14,8 +14,8 @@ namespace DrareDor.Tests
 	{
 		public static readonly DateTime Start = new DateTime(2009, 3, 14, 10, 20, 30, DateTimeKind.Utc);
 
-		/// <summary>Ethernet, a 20-byte IPv4 header and a 20-byte TCP header with PSH+ACK set.</summary>
-		public static byte[] Tcp(string src, int sport, string dst, int dport, uint seq, uint ack, string payload)
+		/// <summary>Ethernet, a 20-byte IPv4 header and a 20-byte TCP header with PSH+ACK set, or the flags given.</summary>
+		public static byte[] Tcp(string src, int sport, string dst, int dport, uint seq, uint ack, string payload, byte flags = 0x18)
 		{
 			byte[] data = Encoding.ASCII.GetBytes(payload);
 			var f = new List<byte>(new byte[12]) { 0x08, 0x00, 0x45, 0x00 };
@@ -27,7 +27,7 @@ namespace DrareDor.Tests
 			f.AddRange(Be16(dport));
 			f.AddRange(Be32(seq));
 			f.AddRange(Be32(ack));
-			f.AddRange(new byte[] { 0x50, 0x18, 0xFF, 0xFF, 0, 0, 0, 0 });
+			f.AddRange(new byte[] { 0x50, flags, 0xFF, 0xFF, 0, 0, 0, 0 });
 			f.AddRange(data);
 			return f.ToArray();
 		}

@@ -120,6 +120,15 @@ namespace DrareDor.Tests
 		}
 
 		[Fact]
+		public void ImportsATcpFrameWithNoFlagBitSet()
+		{
+			var frames = Exchange();
+			frames.Add((42000, Captures.Tcp(Client, 50001, Server, 80, 1, 0, "", 0)));
+			DataRow bare = Rows(Import("noflags.pcap", f => Captures.Pcap(f, frames)), "_frames")[3];
+			Assert.Equal(new object[] { "TCP", "" }, new[] { bare["protocol"], bare["description"] });
+		}
+
+		[Fact]
 		public void MarksResponseFromUserDefinedHttpPort()
 		{
 			sconn.userPort = new[] { "7777" };

@@ -1480,8 +1480,9 @@ namespace DrareDor
 			{
 				objExten = objExten.Remove(0, objExten.IndexOf("content-type:", 1));
 				// This cuts at the first carriage return after the header name. A header with no
-				// following carriage return makes IndexOf return -1 and Substring throw.
-				objExten = objExten.Substring(0, objExten.IndexOf(((char)13).ToString(), 1));
+				// following carriage return, cut off by a snap length, keeps what was captured.
+				if (objExten.IndexOf(((char)13).ToString(), 1) > 0)
+					objExten = objExten.Substring(0, objExten.IndexOf(((char)13).ToString(), 1));
 				objExten = objExten.Replace("content-type:", "");
 			}
 			// Parameters after ";" are dropped, so "text/html; charset=x" becomes "text/html".
@@ -1510,8 +1511,9 @@ namespace DrareDor
 			if (protocol == "HTTP")
 			{
 				// The six hex characters are three ASCII digits at the HTTP status position. Codes
-				// starting "40" or "50" flag an error, so a 404 or a 503 gives 1.
-				string code = convertToASCII(sHex.Substring(126 + offset, 6));
+				// starting "40" or "50" flag an error, so a 404 or a 503 gives 1. A frame cut by a
+				// snap length before them gives no code.
+				string code = (sHex.Length >= 126 + offset + 6) ? convertToASCII(sHex.Substring(126 + offset, 6)) : "";
 				if (code.Length > 1)
 				{
 					if (code.Substring(0, 2) == "40")
@@ -1555,7 +1557,7 @@ namespace DrareDor
 		{
 			if (protocol == "HTTP")
 			{
-				string st = convertToASCII(sHex.Substring(126 + offset, 6));
+				string st = (sHex.Length >= 126 + offset + 6) ? convertToASCII(sHex.Substring(126 + offset, 6)) : "";
 				if (st.Length > 2)
 				{
 					return st.Substring(0, 3);

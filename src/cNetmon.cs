@@ -109,7 +109,7 @@ namespace DrareDor
       public DateTime time = DateTime.MinValue; // arrival time of the frame
       public UInt64 dataOffset;         // for the layers, Data.bytes
       public UInt32 number;             // frame.number available in header too
-      public UInt32 dataSize;           // orilen from netmon frame header
+      public UInt32 dataSize;           // incl_len from netmon frame header, the bytes captured
       public byte[] data;           // the captured data
 
     }
@@ -297,7 +297,7 @@ namespace DrareDor
         _frame.frameHeader.ts_delta_hi = _br.ReadUInt32();
         _frame.frameHeader.orilen = _br.ReadUInt32();
         _frame.frameHeader.incl_len = _br.ReadUInt32();
-        _frame.dataSize = _frame.frameHeader.orilen; // orignal full length per orig docu, but inconsistent, e.g. ip.len
+        _frame.dataSize = _frame.frameHeader.incl_len; // orilen can be more, when a snap length cut the frame
 
         // Saved so GetFrameData can later reread the same bytes.
         _frame.dataOffset = Convert.ToUInt64(_br.BaseStream.Position);

@@ -53,8 +53,8 @@ namespace DrareDor.Tests
 			}
 		}
 
-		/// <summary>Netmon 2.x file: header, records, then the frame table.</summary>
-		public static void Netmon(string path, IList<(ulong us, byte[] data)> frames)
+		/// <summary>Netmon 2.x file: header, records, then the frame table; snap cuts the frames captured.</summary>
+		public static void Netmon(string path, IList<(ulong us, byte[] data)> frames, int snap = int.MaxValue)
 		{
 			using (var w = new BinaryWriter(File.Create(path)))
 			{
@@ -68,8 +68,9 @@ namespace DrareDor.Tests
 				{
 					table.Add((uint)w.BaseStream.Position);
 					w.Write((uint)fr.us); w.Write((uint)(fr.us >> 32));
-					w.Write((uint)fr.data.Length); w.Write((uint)fr.data.Length);
-					w.Write(fr.data);
+					int captured = Math.Min(snap, fr.data.Length);
+					w.Write((uint)fr.data.Length); w.Write((uint)captured);
+					w.Write(fr.data, 0, captured);
 				}
 				uint tableOffset = (uint)w.BaseStream.Position;
 				table.ForEach(w.Write);

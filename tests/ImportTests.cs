@@ -129,6 +129,17 @@ namespace DrareDor.Tests
 		}
 
 		[Fact]
+		public void ImportsNetmonFramesCutBySnapLength()
+		{
+			//## 96 bytes cut the response inside its headers, 60 before its status code
+			foreach (int snap in new[] { 96, 60 })
+			{
+				string name = Import("snap" + snap + ".cap", f => Captures.Netmon(f, Exchange(), snap));
+				Assert.Equal((uint)snap, Rows(name, "_frames")[1]["contentSize"]);
+			}
+		}
+
+		[Fact]
 		public void MarksResponseFromUserDefinedHttpPort()
 		{
 			sconn.userPort = new[] { "7777" };

@@ -334,24 +334,37 @@ namespace DrareDor
             SetProgressText(X.ToString() + " file(s) remaining");
             SetProgressBar(true);
             // This runs on secondThread. Files whose extension is not .cap, .pcap or .dmp are
-            // skipped without a message but still count down X.
+            // skipped without a message but still count down X. A file that cannot be read or
+            // decoded ends its own import with a message on the UI thread; the next file goes on.
             foreach (string file in sconn.impFilenames)
             {
                 SetProgressText(X.ToString() + " file(s) remaining");
                 SetStatusText("Analyzing File: " + Path.GetFileName(file));
-                //## Detect File
-                if (Path.GetExtension(file).ToLowerInvariant() == ".cap")
+                try
                 {
-                    //-- Assume that a CAP file is a Netmon 2.1/Netmon 3 capture!
-                    readNetmon(file);
+                    //## Detect File
+                    if (Path.GetExtension(file).ToLowerInvariant() == ".cap")
+                    {
+                        //-- Assume that a CAP file is a Netmon 2.1/Netmon 3 capture!
+                        readNetmon(file);
+                    }
+                    else if (Path.GetExtension(file).ToLowerInvariant() == ".pcap")
+                    {
+                        readEthereal(file);
+                    }
+                    else if (Path.GetExtension(file).ToLowerInvariant() == ".dmp")
+                    {
+                        readEthereal(file);
+                    }
                 }
-                else if (Path.GetExtension(file).ToLowerInvariant() == ".pcap")
+                catch (Exception ex)
                 {
-                    readEthereal(file);
-                }
-                else if (Path.GetExtension(file).ToLowerInvariant() == ".dmp")
-                {
-                    readEthereal(file);
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        MessageBox.Show(this, ex.Message, resx.GetString("RES_0044") + ": " + Path.GetFileName(file),
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Error);
+                    });
                 }
                 X--;
             }
@@ -429,6 +442,10 @@ namespace DrareDor
                 cDecode.decodeObjects(filename);
                 cDecode = null;
             }
+            else
+            {
+                throw new InvalidDataException(resx.GetString("RES_0047"));
+            }
             netmon = null;
         }
 
@@ -457,6 +474,10 @@ namespace DrareDor
                 cDecode.decodeSegmentsFaster(filename);
                 cDecode.decodeObjects(filename);
                 cDecode = null;
+            }
+            else
+            {
+                throw new InvalidDataException(resx.GetString("RES_0047"));
             }
             ethereal = null;
         }

@@ -163,6 +163,20 @@ namespace DrareDor.Tests
 		}
 
 		[Fact]
+		public void ImportTellsOfEachFileItCannotReadAndGoesOn()
+		{
+			string damaged = Capture("main_damaged.pcap"), text = Path.Combine(dir, "main_text.pcap");
+			using (FileStream f = File.OpenWrite(damaged)) { f.Seek(32, SeekOrigin.Begin); f.Write(BitConverter.GetBytes(0x80000000u), 0, 4); }
+			File.WriteAllText(text, "not a capture");
+			fMain main = Ui.Start();
+			List<string> messages = Ui.Messages(() => Ui.Import(main, damaged, text, Capture("main_after.cap")));
+			Assert.Equal(2, messages.Count);
+			Assert.Equal(Resources.RES_0047, messages[1]);
+			Assert.Equal(2, Node(main, "main_after.cap").Nodes.Count);
+			main.Close();
+		}
+
+		[Fact]
 		public void WindowBoundsAreRestoredAtTheNextStart()
 		{
 			fMain main = Ui.Start();

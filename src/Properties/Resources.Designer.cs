@@ -316,6 +316,12 @@ namespace DrareDor.Properties {
             }
         }
         
+        internal static string RES_0047 {
+            get {
+                return ResourceManager.GetString("RES_0047", resourceCulture);
+            }
+        }
+        
         internal static string RES_0100 {
             get {
                 return ResourceManager.GetString("RES_0100", resourceCulture);

@@ -291,10 +291,13 @@ namespace DrareDor
                         }
                     }
                     //## Iterate File(s)
-                    sconn.impFilenames = files;
                     // Decoding runs on its own thread so the window keeps painting. The file list
-                    // reaches it only through sconn.impFilenames.
-                    secondThread = new Thread(new ThreadStart(decodeFiles));
+                    // reaches it only through sconn.impFilenames, set when the import before it has
+                    // ended, so two imports never write the dataset at once. A background thread
+                    // ends with the window.
+                    Thread previous = secondThread;
+                    secondThread = new Thread(new ThreadStart(delegate { if (previous != null) previous.Join(); sconn.impFilenames = files; decodeFiles(); }));
+                    secondThread.IsBackground = true;
                     secondThread.Start();
                 }
                 Cursor.Current = Cursors.Default;
@@ -336,6 +339,7 @@ namespace DrareDor
             // This runs on secondThread. Files whose extension is not .cap, .pcap or .dmp are
             // skipped without a message but still count down X. A file that cannot be read or
             // decoded ends its own import with a message on the UI thread; the next file goes on.
+            // The abort that ends the thread with the window is no such failure.
             foreach (string file in sconn.impFilenames)
             {
                 SetProgressText(X.ToString() + " file(s) remaining");
@@ -357,7 +361,7 @@ namespace DrareDor
                         readEthereal(file);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
                     this.Invoke((MethodInvoker)delegate
                     {
@@ -1186,8 +1190,10 @@ namespace DrareDor
                     return;
                 }
             }
-            sconn.impFilenames = files;
-            secondThread = new Thread(new ThreadStart(decodeFiles));
+            //-- As in openFiles: after the import before it, on a background thread
+            Thread previous = secondThread;
+            secondThread = new Thread(new ThreadStart(delegate { if (previous != null) previous.Join(); sconn.impFilenames = files; decodeFiles(); }));
+            secondThread.IsBackground = true;
             secondThread.Start();
         }
 

@@ -781,10 +781,9 @@ namespace DrareDor
         {
             try
             {
-                // A node with children is a capture file, and a leaf is a segment, whose parent is
-                // the file. A capture with no segments is also a leaf; its Parent is null, so the
-                // exception path shows a message and returns null.
-                if (tvCaptures.SelectedNode.FirstNode == null)
+                // A leaf under a capture is a segment, whose parent is the file. A root node is a
+                // capture file, also when it has no segments and so is a leaf itself.
+                if (tvCaptures.SelectedNode.FirstNode == null && tvCaptures.SelectedNode.Parent != null)
                 {
                     return tvCaptures.SelectedNode.Parent.Text;
                 }
@@ -807,9 +806,9 @@ namespace DrareDor
         {
             try
             {
-                // Returns null when a file node is selected. With no selection at all, the
-                // exception path also returns null.
-                if (tvCaptures.SelectedNode.FirstNode == null)
+                // Returns null when a file node is selected, with or without segments. With no
+                // selection at all, the exception path also returns null.
+                if (tvCaptures.SelectedNode.FirstNode == null && tvCaptures.SelectedNode.Parent != null)
                 {
                     return tvCaptures.SelectedNode.Text;
                 }

@@ -159,6 +159,13 @@ namespace DrareDor.Tests
 			Assert.IsType<uWelcome>(Ui.Field<SandDockManager>(main, "sandDockManager1").Documents.Single().Controls[0]);
 			Click(main, "menuClose_Click");
 			Assert.Equal(0, Tabs(main));
+			//## A capture with no IPv4 frame has no segment, and closes all the same
+			string empty = Path.Combine(dir, "main_empty.pcap");
+			Captures.Pcap(empty, new[] { (0UL, new byte[60]) });
+			Ui.Import(main, empty);
+			Tree(main).SelectedNode = Node(main, "main_empty.pcap");
+			Assert.Single(Answer(DialogResult.Yes, () => Click(main, "menuCloseFile_Click"), "MessageBoxForm"));
+			Assert.Null(Singleton.GetSingleton().ds.Tables["main_empty.pcap_segments"]);
 			main.Close();
 		}
 

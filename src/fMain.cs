@@ -75,10 +75,11 @@ namespace DrareDor
         private void fMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Saves position, size and splitter distance on every close, so loadSettings("window")
-            // restores them on the next start.
+            // restores them on the next start. A minimized window saves the bounds it restores to.
             cSettings Settings = new cSettings();
             //## Window Coordinates
-            Settings.saveWindow(this.Left, this.Top, this.Width, this.Height, splitContainer1.SplitterDistance);
+            System.Drawing.Rectangle bounds = (this.WindowState == FormWindowState.Minimized) ? this.RestoreBounds : this.Bounds;
+            Settings.saveWindow(bounds.Left, bounds.Top, bounds.Width, bounds.Height, splitContainer1.SplitterDistance);
             //## Clean-up
             Settings = null;
         }

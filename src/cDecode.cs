@@ -605,9 +605,9 @@ namespace DrareDor
 				DataRow ldrNewDR = lNewTable.NewRow();
 				for (int rangeCounter = 0; rangeCounter < lnColumnCount; rangeCounter++)
 				{
-					// The key is the column values concatenated with no separator, and the row is
-					// added only on the first occurrence of that key.
-					lStringBuilder.Append(dr[pColumnNames[rangeCounter]].ToString());
+					// The key is the column values, each ended by a tab so that different values
+					// cannot run together, and the row is added only on the first occurrence of it.
+					lStringBuilder.Append(dr[pColumnNames[rangeCounter]].ToString()).Append('\t');
 					ldrNewDR[pColumnNames[rangeCounter]] =
 						  dr[pColumnNames[rangeCounter]];
 				}
@@ -1932,7 +1932,7 @@ namespace DrareDor
 			if (0 == dblPayload)
 				return "TCP";
 
-			if (sHex.Length > 124)
+			if (sHex.Length >= 116 + offset + vistawireless + 8)
 				if (sHex.Substring(116 + offset + vistawireless, 8).ToUpper() == "FF534D42")
 					return "SMB";
 
@@ -2092,7 +2092,7 @@ namespace DrareDor
 				}
 				if (sHex.Length >= sconn.OracleOffset1 + offset + vistawireless + 2)
 					if (sHex.Substring(sconn.OracleOffset1 + offset + vistawireless, 2) == "05")
-						if (sHex.Length >= sconn.OracleOffset1 + offset + vistawireless + 2)
+						if (sHex.Length >= sconn.OracleOffset2 + offset + vistawireless + 8)
 							sconn.OraclePort = convertToASCII(sHex.Substring(sconn.OracleOffset2 + offset + vistawireless, 8));
 
 				return "ORACLE";

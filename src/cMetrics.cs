@@ -385,9 +385,9 @@ namespace DrareDor
                         foreach (DataRowView drv in dv)
                         {
 
-                            // The sum is an int of frame sizes. If it exceeds int range, Convert
-                            // throws and the catch returns -1.
-                            count = count + Convert.ToInt32(drv["size"]);
+                            // The sum is an int of frame sizes. If it exceeds int range, the checked
+                            // sum throws and the catch returns -1.
+                            count = checked(count + Convert.ToInt32(drv["size"]));
                         }
                         return count;
                     }

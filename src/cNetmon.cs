@@ -263,8 +263,9 @@ namespace DrareDor
           return (true);
         }
       }
-      catch (System.Exception)
+      catch (System.Exception ex)
       {
+        _error = string.Concat(ex.Message, ' ', _pathFilename);
       }
       return (false);
     }

@@ -63,9 +63,8 @@ namespace DrareDor.Tests
 			return Ui.Open<T>(main, handler, name, segment);
 		}
 
-		// Runs action, closing each dialog it opens (a save dialog saves as saveAs, if given);
-		// returns the other dialogs' titles.
-		static List<string> Dialogs(Action action, string saveAs = null)
+		// Runs action, closing each dialog it opens; returns the dialogs' titles.
+		static List<string> Dialogs(Action action)
 		{
 			var titles = new List<string>();
 			using (var timer = new Timer { Interval = 100 })
@@ -74,13 +73,6 @@ namespace DrareDor.Tests
 				{
 					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
 					{
-						if (saveAs != null && f.GetType().Name == "DialogForm")
-						{
-							Ui.Find<ComboBox>(f).Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
-							saveAs = null;
-							Ui.Find<Button>(f).Single(b => b.Text == "Save").PerformClick();
-							continue;
-						}
 						titles.Add(f.GetType().Name == "MessageBoxForm" ? "message: " + Ui.Field<string>(f, "msgbox_text") : f.Text);
 						f.Close();
 					}
@@ -296,7 +288,7 @@ namespace DrareDor.Tests
 				Assert.Equal(new object[] { 1.0, 1.0 }, Series(chart).Select(s => s.Y[0]));
 				//## Export to a name that is not .xls, .csv or .txt writes nothing and says so
 				string dat = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
-				Assert.Equal(new[] { "message: " + Properties.Resources.RES_0269 }, Dialogs(() => Ui.Call(view, "tbExport_Click", null, null), dat));
+				Assert.Equal(new[] { Properties.Resources.RES_0269 }, Ui.Messages(() => Ui.Choose(dat, () => Ui.Call(view, "tbExport_Click", null, null))));
 				Assert.False(File.Exists(dat));
 
 				chart = Chart(Open<uReportErrors>(main, "charts-noerrors.pcap", Api, "report_Errors"));

@@ -2016,9 +2016,9 @@ namespace DrareDor
 			if (21 == dblDestPort)
 				return "FTP";
 			if (23 == dblSourcePort)
-				return "SMTP";
+				return "TELNET";
 			if (23 == dblDestPort)
-				return "SMTP";
+				return "TELNET";
 			if (25 == dblSourcePort)
 				return "SMTP";
 			if (25 == dblDestPort)

@@ -1915,9 +1915,9 @@ namespace DrareDor
 				c1Chart1.ChartArea.AxisY.AutoMax = true;
 				c1Chart1.ChartArea.AxisY.AutoMin = true;
 
-				c1Chart1.ChartArea.PlotArea.View3D.Depth = 30;
-				c1Chart1.ChartArea.PlotArea.View3D.Rotation = 30;
-				c1Chart1.ChartArea.PlotArea.View3D.Elevation = 30;
+				c1Chart1.ChartArea.PlotArea.View3D.Depth = 10;
+				c1Chart1.ChartArea.PlotArea.View3D.Rotation = 45;
+				c1Chart1.ChartArea.PlotArea.View3D.Elevation = 45;
 				c1Chart1.Repaint = true;
 			}
 			catch(Exception error)

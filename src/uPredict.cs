@@ -739,11 +739,10 @@ namespace DrareDor
                 c1Chart1.ChartArea.AxisY.AutoMax = true;
                 c1Chart1.ChartArea.AxisY.AutoMin = true;
 
-                // These 3D values differ from the 45/45/10 set in configureChart, so after a
-                // double-click a later switch to 3D looks different from the first one.
-                c1Chart1.ChartArea.PlotArea.View3D.Depth = 30;
-                c1Chart1.ChartArea.PlotArea.View3D.Rotation = 30;
-                c1Chart1.ChartArea.PlotArea.View3D.Elevation = 30;
+                // The 3D view returns to the 45/45/10 set in configureChart.
+                c1Chart1.ChartArea.PlotArea.View3D.Depth = 10;
+                c1Chart1.ChartArea.PlotArea.View3D.Rotation = 45;
+                c1Chart1.ChartArea.PlotArea.View3D.Elevation = 45;
                 c1Chart1.Repaint = true;
             }
             catch (Exception ex)

@@ -34,9 +34,9 @@ namespace DrareDor
 
 		// offsets that we can reuse for the 
 		// rows of the same type in the decodeFrames()
-		protected FrameOffsets _frameOffets;
+		protected FrameOffsets _frameOffsets;
 
-		protected SegmentOffsets _segmentOffets;
+		protected SegmentOffsets _segmentOffsets;
 
 		private uint _cFrames;
 
@@ -275,40 +275,40 @@ namespace DrareDor
 			// the _frames table is an augmented version of the raw _parameter table:
 			DataTable dtFrames = sconn.ds.Tables[file + "_frames"];
 			// The first time through, setting up the offsets saves a little time.
-			if (null == _frameOffets._dccFrame) _frameOffets.Setup(dtFrames);
+			if (null == _frameOffsets._dccFrame) _frameOffsets.Setup(dtFrames);
 
 			// build row with parts from original raw packet with additional calculations
 			DataRow rowf = dtFrames.NewRow();
 
-			rowf[_frameOffets._filename] = file;
-			rowf[_frameOffets._frame] = frame;
-			rowf[_frameOffets._description] = sDescription;
-			rowf[_frameOffets._start_time] = timestamp;
-			rowf[_frameOffets._end_time] = timestamp;
-			rowf[_frameOffets._delay] = delta;
-			rowf[_frameOffets._protocol] = sProtocol;
+			rowf[_frameOffsets._filename] = file;
+			rowf[_frameOffsets._frame] = frame;
+			rowf[_frameOffsets._description] = sDescription;
+			rowf[_frameOffsets._start_time] = timestamp;
+			rowf[_frameOffsets._end_time] = timestamp;
+			rowf[_frameOffsets._delay] = delta;
+			rowf[_frameOffsets._protocol] = sProtocol;
 			// The security column stores the combined hex shift, TCP_offset plus vistawireless.
 			// decodeObjects passes it back as the offset argument of the error decoders, so both
 			// must keep using the same meaning.
-			rowf[_frameOffets._security] = TCP_offset + vistawireless;
-			rowf[_frameOffets._size] = size;
-			rowf[_frameOffets._payload] = payload;
+			rowf[_frameOffsets._security] = TCP_offset + vistawireless;
+			rowf[_frameOffsets._size] = size;
+			rowf[_frameOffsets._payload] = payload;
 			// The IPs are decoded again here for every protocol, overwriting the values the ICMP
 			// case set. sIP1 and sIP2 are always assigned before the conversation lookup below.
-			rowf[_frameOffets._source_ip] = sIP1 = decodeSourceIP(sHex, vistawireless);
-			rowf[_frameOffets._destination_ip] = sIP2 = decodeDestinationIP(sHex, vistawireless);
-			rowf[_frameOffets._source_port] = sport;
-			rowf[_frameOffets._destination_port] = dport;
-			rowf[_frameOffets._sequence] = decodeSequence(sHex, TCP_offset, vistawireless);
-			rowf[_frameOffets._acknowledgement] =
+			rowf[_frameOffsets._source_ip] = sIP1 = decodeSourceIP(sHex, vistawireless);
+			rowf[_frameOffsets._destination_ip] = sIP2 = decodeDestinationIP(sHex, vistawireless);
+			rowf[_frameOffsets._source_port] = sport;
+			rowf[_frameOffsets._destination_port] = dport;
+			rowf[_frameOffsets._sequence] = decodeSequence(sHex, TCP_offset, vistawireless);
+			rowf[_frameOffsets._acknowledgement] =
 				decodeAcknowledgement(sHex, TCP_offset, vistawireless);
 
 			// I don't want to pass the raw data around.
 			// instead, pass the information on how to read from file:
-			rowf[_frameOffets._contentOffset] = dataOffset;
+			rowf[_frameOffsets._contentOffset] = dataOffset;
 			// Only the file offset and length of the raw bytes are kept. GetFrameData rereads them
 			// from the path stored by addPath when the content is needed.
-			rowf[_frameOffets._contentSize] = dataSize;
+			rowf[_frameOffsets._contentSize] = dataSize;
 
 			dtFrames.Rows.Add(rowf);
 
@@ -375,8 +375,8 @@ namespace DrareDor
 			// so we're done, otherwise add. This means only one row for segment.
 			DataTable dtSegments = sconn.ds.Tables[filename + "_segments"];
 
-			if (null == _segmentOffets._dccSegment)
-				_segmentOffets.Setup(dtSegments);
+			if (null == _segmentOffsets._dccSegment)
+				_segmentOffsets.Setup(dtSegments);
 
 			DataRow row;
 
@@ -390,18 +390,18 @@ namespace DrareDor
 				// add a row to the _segments table:
 				row = dtSegments.NewRow();
 
-				row[_segmentOffets._filename] = filename;
-				row[_segmentOffets._segment] = conv._ip1 + " - " + conv._ip2;
-				row[_segmentOffets._host1] = conv._ip1;
-				row[_segmentOffets._ip1] = conv._ip1;
-				row[_segmentOffets._host2] = conv._ip2;
-				row[_segmentOffets._ip2] = conv._ip2;
-				row[_segmentOffets._frames] = conv._framesList.Count;
+				row[_segmentOffsets._filename] = filename;
+				row[_segmentOffsets._segment] = conv._ip1 + " - " + conv._ip2;
+				row[_segmentOffsets._host1] = conv._ip1;
+				row[_segmentOffsets._ip1] = conv._ip1;
+				row[_segmentOffsets._host2] = conv._ip2;
+				row[_segmentOffsets._ip2] = conv._ip2;
+				row[_segmentOffsets._frames] = conv._framesList.Count;
 				// The total is in bytes and is stored as KB, so 3072 bytes gives 3.0.
-				row[_segmentOffets._size] = Convert.ToDouble(conv._totalSize) / 1024;
-				row[_segmentOffets._start_time] = conv._dtStart;
-				row[_segmentOffets._end_time] = conv._dtEnd;
-				row[_segmentOffets._roundtrips] = 0;
+				row[_segmentOffsets._size] = Convert.ToDouble(conv._totalSize) / 1024;
+				row[_segmentOffsets._start_time] = conv._dtStart;
+				row[_segmentOffsets._end_time] = conv._dtEnd;
+				row[_segmentOffsets._roundtrips] = 0;
 
 				dtSegments.Rows.Add(row);
 			}
@@ -1284,9 +1284,9 @@ namespace DrareDor
 						// just get the first response frame
 						RV_contents = ToHexString(
 							GetFrameData(
-								getPath((string)frameRow[_frameOffets._filename]),
-								(ulong)frameRow[_frameOffets._contentOffset],
-								(uint)frameRow[_frameOffets._contentSize]
+								getPath((string)frameRow[_frameOffsets._filename]),
+								(ulong)frameRow[_frameOffsets._contentOffset],
+								(uint)frameRow[_frameOffsets._contentSize]
 							)
 						);
 

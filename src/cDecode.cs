@@ -837,7 +837,7 @@ namespace DrareDor
 				string[] displayFormats = new string[] { "{0:d5}", "{0:d11}", "{0:d11}" };
 				ArrayList lstSeqMatchingReqAck = new ArrayList();
 				ArrayList lstRemovableRespFramesSeqMatchingReqAck = new ArrayList();
-				ArrayList lstremovableRespFramesAckMatchingFirstResp = new ArrayList();
+				ArrayList lstRemovableRespFramesAckMatchingFirstResp = new ArrayList();
 				ArrayList lstAckSeqInfo = new ArrayList();
 
 				foreach (Conversation conv in _htConversations.Values)
@@ -1038,7 +1038,7 @@ namespace DrareDor
 								objectStats._requestFrames = ToFrameIndexArray(lstSeqMatchingReqAck);
 
 								lstRemovableRespFramesSeqMatchingReqAck.Clear();
-								lstremovableRespFramesAckMatchingFirstResp.Clear();
+								lstRemovableRespFramesAckMatchingFirstResp.Clear();
 								lstAckSeqInfo.Clear();
 
 								lResponseFrames.Clear();
@@ -1075,7 +1075,7 @@ namespace DrareDor
 										{
 											fq = (FrameRowStats)slRespAckFrames[indSLReqAckFrames];
 											lstAckSeqInfo.Add(fq._frameSequence);
-											lstremovableRespFramesAckMatchingFirstResp.Add(fq);
+											lstRemovableRespFramesAckMatchingFirstResp.Add(fq);
 											AddFrameToObjectList(
 													indSLReqAckFrames, fq, lResponseFrames,
 													ref objectStats, sliRespHTTPFrame, sbLog, "(duplicate resp ACK ");
@@ -1102,11 +1102,11 @@ namespace DrareDor
 										// list and its ACK equals a SEQ seen among the responses.
 										// This limits it to frames that continue the same
 										// exchange.
-										if (!lstremovableRespFramesAckMatchingFirstResp.Contains(fq)
+										if (!lstRemovableRespFramesAckMatchingFirstResp.Contains(fq)
 											&& !lstSeqMatchingReqAck.Contains(fq)
 											&& lstAckSeqInfo.Contains(fq._frameAcknowledgement))
 										{
-											lstremovableRespFramesAckMatchingFirstResp.Add(fq);
+											lstRemovableRespFramesAckMatchingFirstResp.Add(fq);
 											AddFrameToObjectList(
 												indSLReqAckLastFrame,
 												fq,
@@ -1124,7 +1124,7 @@ namespace DrareDor
 								}
 
 								objectStats._responseFramesSeqMatchingRequestAck = ToFrameIndexArray(lstRemovableRespFramesSeqMatchingReqAck);
-								objectStats._responseFramesAckMatchingFirstResponse = ToFrameIndexArray(lstremovableRespFramesAckMatchingFirstResp);
+								objectStats._responseFramesAckMatchingFirstResponse = ToFrameIndexArray(lstRemovableRespFramesAckMatchingFirstResp);
 								objectStats._responseFrames = lResponseFrames.ToArray();
 
 								// Removing the consumed frames from both tables keeps later ACK
@@ -1132,7 +1132,7 @@ namespace DrareDor
 								// Keys whose list becomes empty stay in the table and are skipped
 								// by the count checks.
 								RemoveHashSortedLists(htAcknwldgFrames, htSequenceFrames,
-									new Object[] { lstSeqMatchingReqAck, lstRemovableRespFramesSeqMatchingReqAck, lstremovableRespFramesAckMatchingFirstResp });
+									new Object[] { lstSeqMatchingReqAck, lstRemovableRespFramesSeqMatchingReqAck, lstRemovableRespFramesAckMatchingFirstResp });
 
 								if (LOGSTATS)
 								{
@@ -1144,12 +1144,12 @@ namespace DrareDor
 									// difference is the number of repeats; for example, 3 + 2 - 4
 									// = 1.
 									int chunk = lstRemovableRespFramesSeqMatchingReqAck.Count +
-										lstremovableRespFramesAckMatchingFirstResp.Count -
+										lstRemovableRespFramesAckMatchingFirstResp.Count -
 										lResponseFrames.Count;
 									if (1 < chunk)
 										LogEntry("\tresponses with SEQ matching request ACK = " + lstRemovableRespFramesSeqMatchingReqAck.Count
 											+ ", subsequent responses matching 1st response ACK = "
-											+ lstremovableRespFramesAckMatchingFirstResp.Count
+											+ lstRemovableRespFramesAckMatchingFirstResp.Count
 											+ " of which " + chunk + " are redundant. total response frames = "
 											+ lResponseFrames.Count);
 

@@ -2176,54 +2176,54 @@ namespace DrareDor
 
 			if (request)
 			{
-				bool tvar = false;
+				bool isMethod = false;
 
 				if (sHex.Length >= 108 + offset + vistawireless + 6)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 6).ToUpper() == "474554") tvar = true; //get
-					if (sHex.Substring(108 + offset + vistawireless, 6).ToUpper() == "505554") tvar = true; //put
+					if (sHex.Substring(108 + offset + vistawireless, 6).ToUpper() == "474554") isMethod = true; //get
+					if (sHex.Substring(108 + offset + vistawireless, 6).ToUpper() == "505554") isMethod = true; //put
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 8)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 8).ToUpper() == "504F5354") tvar = true; //post
-					if (sHex.Substring(108 + offset + vistawireless, 8).ToUpper() == "48454144") tvar = true; //head
-					if (sHex.Substring(108 + offset + vistawireless, 8).ToUpper() == "4C494E4B") tvar = true; //link
+					if (sHex.Substring(108 + offset + vistawireless, 8).ToUpper() == "504F5354") isMethod = true; //post
+					if (sHex.Substring(108 + offset + vistawireless, 8).ToUpper() == "48454144") isMethod = true; //head
+					if (sHex.Substring(108 + offset + vistawireless, 8).ToUpper() == "4C494E4B") isMethod = true; //link
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 12)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 12).ToUpper() == "44454C455445") tvar = true; //delete
-					if (sHex.Substring(108 + offset + vistawireless, 12).ToUpper() == "554E4C494E4B") tvar = true; //unlink
-					if (sHex.Substring(108 + offset + vistawireless, 12).ToUpper() == "534541524348") tvar = true; //search
+					if (sHex.Substring(108 + offset + vistawireless, 12).ToUpper() == "44454C455445") isMethod = true; //delete
+					if (sHex.Substring(108 + offset + vistawireless, 12).ToUpper() == "554E4C494E4B") isMethod = true; //unlink
+					if (sHex.Substring(108 + offset + vistawireless, 12).ToUpper() == "534541524348") isMethod = true; //search
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 14)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 14).ToUpper() == "434845434B494E") tvar = true; //checkin
+					if (sHex.Substring(108 + offset + vistawireless, 14).ToUpper() == "434845434B494E") isMethod = true; //checkin
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 16)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 16).ToUpper() == "434845434B4F5554") tvar = true; //checkout
+					if (sHex.Substring(108 + offset + vistawireless, 16).ToUpper() == "434845434B4F5554") isMethod = true; //checkout
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 18)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 18).ToUpper() == "53504143454A554D50") tvar = true; //spadejump
+					if (sHex.Substring(108 + offset + vistawireless, 18).ToUpper() == "53504143454A554D50") isMethod = true; //spadejump
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 20)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 20).ToUpper() == "53484F574D4554484F44") tvar = true; //showmethod
-					if (sHex.Substring(108 + offset + vistawireless, 20).ToUpper() == "54455854534541524348") tvar = true; //textsearch
+					if (sHex.Substring(108 + offset + vistawireless, 20).ToUpper() == "53484F574D4554484F44") isMethod = true; //showmethod
+					if (sHex.Substring(108 + offset + vistawireless, 20).ToUpper() == "54455854534541524348") isMethod = true; //textsearch
 				}
 
 				// Frames shorter than 114 hex characters return here, after the method matching
 				// above.
 				if (sHex.Length < 114) return "Error Processing Frame";
 
-				if (tvar)
+				if (isMethod)
 				{
 					string s = sHex.Remove(0, 108 + offset + vistawireless);
 					s = decodeHexToAscii(s);
@@ -2742,10 +2742,10 @@ namespace DrareDor
 		{
 			try
 			{
-				int[] iTmp = new int[30]; // counts 
+				int[] protocolCounts = new int[30]; // counts 
 				// The loop bound is GetUpperBound, so slot 29 is never used. The array already
 				// starts zeroed.
-				for (int x = 0; x < iTmp.GetUpperBound(0); x++) iTmp[x] = 0;
+				for (int x = 0; x < protocolCounts.GetUpperBound(0); x++) protocolCounts[x] = 0;
 				string FilterExp = "";
 				if (segment)
 				{
@@ -2762,35 +2762,35 @@ namespace DrareDor
 					{
 						switch (row["protocol"].ToString())
 						{
-							case "AQT": iTmp[0] = iTmp[0] + 1; break;
-							case "DHCP": iTmp[1] = iTmp[1] + 1; break;
-							case "ESP": iTmp[2] = iTmp[2] + 1; break;
-							case "FTP": iTmp[3] = iTmp[3] + 1; break;
-							case "HTTP": iTmp[4] = iTmp[4] + 1; break;
-							case "HTTPS": iTmp[5] = iTmp[5] + 1; break;
-							case "ICMP": iTmp[6] = iTmp[6] + 1; break;
-							case "IMAP": iTmp[7] = iTmp[7] + 1; break;
-							case "IMAPSSL": iTmp[8] = iTmp[8] + 1; break;
-							case "IP": iTmp[9] = iTmp[9] + 1; break;
-							case "LDAP": iTmp[10] = iTmp[10] + 1; break;
-							case "LDAPSSL": iTmp[11] = iTmp[11] + 1; break;
-							case "MSDS": iTmp[12] = iTmp[12] + 1; break;
-							case "MSN": iTmp[13] = iTmp[13] + 1; break;
-							case "MSSQL": iTmp[14] = iTmp[14] + 1; break;
-							case "MYSQL": iTmp[15] = iTmp[15] + 1; break;
-							case "NNTP": iTmp[16] = iTmp[16] + 1; break;
-							case "ORACLE": iTmp[17] = iTmp[17] + 1; break;
-							case "POP3": iTmp[18] = iTmp[18] + 1; break;
-							case "POP3SSL": iTmp[19] = iTmp[19] + 1; break;
-							case "SMB": iTmp[20] = iTmp[20] + 1; break;
-							case "SMTP": iTmp[21] = iTmp[21] + 1; break;
-							case "SSH": iTmp[22] = iTmp[22] + 1; break;
-							case "TCP": iTmp[23] = iTmp[23] + 1; break;
-							case "TS": iTmp[24] = iTmp[24] + 1; break;
-							case "UDP": iTmp[25] = iTmp[25] + 1; break;
-							case "WINSDB": iTmp[26] = iTmp[26] + 1; break;
-							case "WINSDNS": iTmp[27] = iTmp[27] + 1; break;
-							case "NETBIOS": iTmp[28] = iTmp[28] + 1; break;
+							case "AQT": protocolCounts[0] = protocolCounts[0] + 1; break;
+							case "DHCP": protocolCounts[1] = protocolCounts[1] + 1; break;
+							case "ESP": protocolCounts[2] = protocolCounts[2] + 1; break;
+							case "FTP": protocolCounts[3] = protocolCounts[3] + 1; break;
+							case "HTTP": protocolCounts[4] = protocolCounts[4] + 1; break;
+							case "HTTPS": protocolCounts[5] = protocolCounts[5] + 1; break;
+							case "ICMP": protocolCounts[6] = protocolCounts[6] + 1; break;
+							case "IMAP": protocolCounts[7] = protocolCounts[7] + 1; break;
+							case "IMAPSSL": protocolCounts[8] = protocolCounts[8] + 1; break;
+							case "IP": protocolCounts[9] = protocolCounts[9] + 1; break;
+							case "LDAP": protocolCounts[10] = protocolCounts[10] + 1; break;
+							case "LDAPSSL": protocolCounts[11] = protocolCounts[11] + 1; break;
+							case "MSDS": protocolCounts[12] = protocolCounts[12] + 1; break;
+							case "MSN": protocolCounts[13] = protocolCounts[13] + 1; break;
+							case "MSSQL": protocolCounts[14] = protocolCounts[14] + 1; break;
+							case "MYSQL": protocolCounts[15] = protocolCounts[15] + 1; break;
+							case "NNTP": protocolCounts[16] = protocolCounts[16] + 1; break;
+							case "ORACLE": protocolCounts[17] = protocolCounts[17] + 1; break;
+							case "POP3": protocolCounts[18] = protocolCounts[18] + 1; break;
+							case "POP3SSL": protocolCounts[19] = protocolCounts[19] + 1; break;
+							case "SMB": protocolCounts[20] = protocolCounts[20] + 1; break;
+							case "SMTP": protocolCounts[21] = protocolCounts[21] + 1; break;
+							case "SSH": protocolCounts[22] = protocolCounts[22] + 1; break;
+							case "TCP": protocolCounts[23] = protocolCounts[23] + 1; break;
+							case "TS": protocolCounts[24] = protocolCounts[24] + 1; break;
+							case "UDP": protocolCounts[25] = protocolCounts[25] + 1; break;
+							case "WINSDB": protocolCounts[26] = protocolCounts[26] + 1; break;
+							case "WINSDNS": protocolCounts[27] = protocolCounts[27] + 1; break;
+							case "NETBIOS": protocolCounts[28] = protocolCounts[28] + 1; break;
 						}
 					}
 				}
@@ -2798,10 +2798,10 @@ namespace DrareDor
 				string strPro = null;
 				// Protocols tied at the highest count are joined with spaces. With no matching
 				// frames, every count ties at zero and all names are joined, with a leading space.
-				for (int i = 0; i < iTmp.GetUpperBound(0); i++)
+				for (int i = 0; i < protocolCounts.GetUpperBound(0); i++)
 				{
-					if (iTmp[i] == iMax) strPro = strPro + " " + getProtocolName(i);
-					else if (iTmp[i] > iMax) { strPro = getProtocolName(i); iMax = iTmp[i]; }
+					if (protocolCounts[i] == iMax) strPro = strPro + " " + getProtocolName(i);
+					else if (protocolCounts[i] > iMax) { strPro = getProtocolName(i); iMax = protocolCounts[i]; }
 				}
 				return strPro;
 			}
@@ -2871,7 +2871,7 @@ namespace DrareDor
 		/// </summary>
 		internal class DoubleSortList : List<KeyValuePair<int, FrameRowStats>>
 		{
-			static Comparison<KeyValuePair<int, FrameRowStats>> s_s =
+			static Comparison<KeyValuePair<int, FrameRowStats>> s_seqAckComparison =
 				delegate (KeyValuePair<int, FrameRowStats> item1, KeyValuePair<int, FrameRowStats> item2)
 				{
 					// Equal frame keys compare as equal. Otherwise frames are ordered by SEQ and
@@ -2887,7 +2887,7 @@ namespace DrareDor
 
 			public void Sort()
 			{
-				base.Sort(s_s);
+				base.Sort(s_seqAckComparison);
 			}
 
 			public int[] ToArray()

@@ -20,7 +20,7 @@ namespace DrareDor
 		static Singleton sconn = Singleton.GetSingleton();
 
 		// Ports that constitute a request or response object.
-		static object[] targetports = { 80, 110, 443, (int)1433, (int)1521, (int)3306 };
+		static object[] targetports = { 80, 110, 443, 1433, 1521, 3306 };
 
 		Hashtable _htConversations = new Hashtable();
 
@@ -954,7 +954,7 @@ namespace DrareDor
 						SortedList lstChild;
 						if (null != lst)
 						{
-							lstChild = lst as SortedList;
+							lstChild = lst;
 							if (0 < lstChild.Count)
 							{
 								foreach (FrameRowStats fq in lstChild.Values)
@@ -1719,7 +1719,7 @@ namespace DrareDor
 
 					// Only tab, LF, CR and printable ASCII 32–126 are kept. Other bytes are
 					// dropped, so positions in the output no longer match byte positions.
-					if (b == (int)9 || b == (int)10 || b == (int)13 || (b >= 32 && b <= 126))
+					if (b == 9 || b == 10 || b == 13 || (b >= 32 && b <= 126))
 						sb.Append((char)b);
 				}
 
@@ -2230,7 +2230,7 @@ namespace DrareDor
 					string[] sTemp = s.Split(' ');
 					// The method and the path are joined with no space, so "GET /a HTTP/1.1" gives
 					// "GET/a". At least one space must exist or sTemp[1] throws.
-					return sTemp[0].ToString() + sTemp[1].ToString();
+					return sTemp[0] + sTemp[1];
 				}
 				else return "HTTP: Client Request Continue";
 			}
@@ -2244,8 +2244,8 @@ namespace DrareDor
 						s = decodeHexToAscii(s);
 						// Only the status line up to the first carriage return is kept.
 						string[] sTemp = s.Split((char)13);
-						s = sTemp[0].ToString();
-						return "RESPONSE: " + s.ToString();
+						s = sTemp[0];
+						return "RESPONSE: " + s;
 					}
 					else return "HTTP: Server Response Continue";
 				}
@@ -2325,18 +2325,18 @@ namespace DrareDor
 				case "00":
 					switch (sHex.Substring(132 + offset + vistawireless, 2).ToUpper())
 					{
-						case "54": sError = "The Message Was Buffered".ToString(); break;
-						case "55": sError = "The Message Was Logged".ToString(); break;
-						case "56": sError = "The Message Was Displayed".ToString(); break;
+						case "54": sError = "The Message Was Buffered"; break;
+						case "55": sError = "The Message Was Logged"; break;
+						case "56": sError = "The Message Was Displayed"; break;
 					}
 					sRcls = "SUCCESS";
 					break;
 				case "02":
 					switch (sHex.Substring(132 + offset + vistawireless, 2).ToUpper())
 					{
-						case "01": sError = "Non-specific Error Code".ToString(); break;
-						case "02": sError = "Bad Password".ToString(); break;
-						case "03": sError = "Reserved".ToString(); break;
+						case "01": sError = "Non-specific Error Code"; break;
+						case "02": sError = "Bad Password"; break;
+						case "03": sError = "Reserved"; break;
 					}
 					sRcls = "ERROR";
 					break;
@@ -2712,7 +2712,7 @@ namespace DrareDor
 
 				// Unlike convertToASCII, unprintable bytes become '.', so every byte keeps its
 				// position in the output.
-				if (b == (int)9 || b == (int)10 || b == (int)13 || (b >= 32 && b <= 126))
+				if (b == 9 || b == 10 || b == 13 || (b >= 32 && b <= 126))
 					sb.Append((char)b);
 				else sb.Append('.');
 			}
@@ -2731,7 +2731,7 @@ namespace DrareDor
 			{
 				b = Convert.ToByte(sHex.Substring(i, 2), 16);
 
-				if (b == (int)9 || b == (int)10 || b == (int)13 || (b >= 32 && b <= 126))
+				if (b == 9 || b == 10 || b == 13 || (b >= 32 && b <= 126))
 					sb.Append((char)b);
 			}
 

@@ -179,7 +179,7 @@ namespace DrareDor
 
                 // 1540 is the byte capacity allowed per payload frame. For example, 40 payload
                 // frames give 61600 as the largest possible payload sum.
-                int numerator = 1540 * Convert.ToInt32(count);
+                int numerator = 1540 * count;
 
                 // divide count/count2,sumbytes/numerator add and/2 multiple by 100
                 decimal result1 = Convert.ToDecimal(count) / Convert.ToDecimal(count2) * Convert.ToDecimal(0.5);

@@ -321,7 +321,7 @@ namespace DrareDor
             // a duplicate.
             foreach (TreeNode node in tvCaptures.Nodes)
             {
-                if (node.FullPath.ToString() == filename)
+                if (node.FullPath == filename)
                 {
                     return true;
                 }
@@ -508,7 +508,7 @@ namespace DrareDor
                             // the root whose text matches the table name with the suffix removed.
                             foreach(TreeNode tn in tvCaptures.Nodes)
                             {
-                                if (tn.FullPath.ToString() == tableName.Replace("_segments", ""))
+                                if (tn.FullPath == tableName.Replace("_segments", ""))
                                 {
                                     tn.Nodes.Add(dr["segment"].ToString());
                                 }
@@ -1176,7 +1176,7 @@ namespace DrareDor
                 string fileExt = Path.GetExtension(file).ToUpper();
                 if (fileExt != ".DMP" && fileExt != ".PCAP" && fileExt != ".CAP")
                 {
-                    MessageBox.Show(file.ToString() + " is not a supported capture filetype.", "Invalid Capture File",
+                    MessageBox.Show(file + " is not a supported capture filetype.", "Invalid Capture File",
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Information);
                     return;

@@ -76,12 +76,12 @@ namespace DrareDor
         {
             // Saves position, size and splitter distance on every close, so loadSettings("window")
             // restores them on the next start. A minimized window saves the bounds it restores to.
-            cSettings Settings = new cSettings();
+            cSettings settings = new cSettings();
             //## Window Coordinates
             System.Drawing.Rectangle bounds = (this.WindowState == FormWindowState.Minimized) ? this.RestoreBounds : this.Bounds;
-            Settings.saveWindow(bounds.Left, bounds.Top, bounds.Width, bounds.Height, splitContainer1.SplitterDistance);
+            settings.saveWindow(bounds.Left, bounds.Top, bounds.Width, bounds.Height, splitContainer1.SplitterDistance);
             //## Clean-up
-            Settings = null;
+            settings = null;
         }
 
         private void localize_UI()
@@ -186,14 +186,14 @@ namespace DrareDor
             {
                 Cursor.Current = Cursors.WaitCursor;
                 
-                cSettings cSettings = new cSettings();
+                cSettings settings = new cSettings();
                 switch (table)
                 {
                     // A settings file written by a release below 5 is deleted rather than
                     // migrated. The other sections then load without it.
                     case "start":
                         //## Check Settings Version
-                        int releaseVersion = cSettings.getReleaseVersion();
+                        int releaseVersion = settings.getReleaseVersion();
                         //-- Reset settings for releases that require it
                         if (releaseVersion < 5) {
                             //-- No backwards compatibility
@@ -203,18 +203,18 @@ namespace DrareDor
                     case "window":
                         //## Window Coordinates
                         this.StartPosition = FormStartPosition.Manual; // else Mono centres the window after Load
-                        this.Top = cSettings.loadWindow("top");
-                        this.Left = cSettings.loadWindow("left");
-                        this.Width = cSettings.loadWindow("width");
-                        this.Height = cSettings.loadWindow("height");
-                        splitContainer1.SplitterDistance = cSettings.loadWindow("dock");
+                        this.Top = settings.loadWindow("top");
+                        this.Left = settings.loadWindow("left");
+                        this.Width = settings.loadWindow("width");
+                        this.Height = settings.loadWindow("height");
+                        splitContainer1.SplitterDistance = settings.loadWindow("dock");
                         break;
                     case "decodeas":
                         string protocol = null;
                         string port = null;
-                        using (DataSet doNot = cSettings.getDataSet())
+                        using (DataSet dsSettings = settings.getDataSet())
                         {
-                            DataTableReader dr = doNot.CreateDataReader(doNot.Tables["ports"]);
+                            DataTableReader dr = dsSettings.CreateDataReader(dsSettings.Tables["ports"]);
                             if (dr.HasRows)
                             {
                                 while (dr.Read())
@@ -241,14 +241,14 @@ namespace DrareDor
                         break;
                     case "misc":
                         //## Misc Settings
-                        menuLogAnalysis.Checked = Convert.ToBoolean(cSettings.loadSetting("log", "misc"));
+                        menuLogAnalysis.Checked = Convert.ToBoolean(settings.loadSetting("log", "misc"));
                         break;
                     default:
                         //## Do Nothing
                         break;
                 }
                 //## Clean-up
-                cSettings = null;
+                settings = null;
                 Cursor.Current = Cursors.Default;
             }
             catch (Exception err)
@@ -1221,11 +1221,11 @@ namespace DrareDor
                 {
                     menuLogAnalysis.Checked = true;
                 }
-                cSettings cSettings = new cSettings();
+                cSettings settings = new cSettings();
                 // Saved as "True" or "False", the text that the misc branch of loadSettings turns
                 // back into a bool.
-                cSettings.saveSetting(menuLogAnalysis.Checked.ToString(), "log", "misc");
-                cSettings = null;
+                settings.saveSetting(menuLogAnalysis.Checked.ToString(), "log", "misc");
+                settings = null;
             }
             catch (Exception ex)
             {

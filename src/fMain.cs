@@ -332,18 +332,18 @@ namespace DrareDor
         private void decodeFiles()
         {
             //## Set Progressbar
-            int X = sconn.impFilenames.Length;
-            // X counts the current file as remaining: with three files the label reads 3, 2, 1,
+            int remaining = sconn.impFilenames.Length;
+            // remaining includes the current file: with three files the label reads 3, 2, 1,
             // then is cleared.
-            SetProgressText(X.ToString() + " file(s) remaining");
+            SetProgressText(remaining.ToString() + " file(s) remaining");
             SetProgressBar(true);
             // This runs on secondThread. Files whose extension is not .cap, .pcap or .dmp are
-            // skipped without a message but still count down X. A file that cannot be read or
+            // skipped without a message but still count down remaining. A file that cannot be read or
             // decoded ends its own import with a message on the UI thread; the next file goes on.
             // The abort that ends the thread with the window is no such failure.
             foreach (string file in sconn.impFilenames)
             {
-                SetProgressText(X.ToString() + " file(s) remaining");
+                SetProgressText(remaining.ToString() + " file(s) remaining");
                 SetStatusText("Analyzing File: " + Path.GetFileName(file));
                 try
                 {
@@ -371,7 +371,7 @@ namespace DrareDor
                             MessageBoxIcon.Error);
                     });
                 }
-                X--;
+                remaining--;
             }
             //## Reset Statusbar
             SetProgressBar(false);

@@ -537,7 +537,7 @@ namespace DrareDor
             this.bDashboard.Name = "bDashboard";
             this.bDashboard.Size = new System.Drawing.Size(95, 22);
             this.bDashboard.Text = "tbDashboard";
-            this.bDashboard.Click += new System.EventHandler(this.tbDashboard_Click);
+            this.bDashboard.Click += new System.EventHandler(this.bDashboard_Click);
             // 
             // bMap
             // 

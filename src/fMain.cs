@@ -1092,7 +1092,7 @@ namespace DrareDor
         }
         #endregion
 
-        private void tbDashboard_Click(object sender, EventArgs e)
+        private void bDashboard_Click(object sender, EventArgs e)
         {
             tab_Dashboard();
         }

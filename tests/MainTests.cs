@@ -112,7 +112,7 @@ namespace DrareDor.Tests
 		[Fact]
 		public void EveryCommandOpensItsTabOrDialog()
 		{
-			string[] tabs = { "tbDashboard_Click", "bMap_Click", "bPredict_Click", "bObjects_Click", "bTraffic_Click",
+			string[] tabs = { "bDashboard_Click", "bMap_Click", "bPredict_Click", "bObjects_Click", "bTraffic_Click",
 				"menuDashboard_Click", "menuMap_Click", "menuPredict_Click", "menuObjects_Click", "menuTraffic_Click",
 				"menuSubErrors_Click", "menuSubTopTen_Click", "menuSubAppThru_Click", "menuSubObjThru_Click", "menuSubFrame_Click",
 				"menuErrors_Click", "menuTopTen_Click", "menuAppThru_Click", "menuObjThru_Click", "menuFrame_Click",

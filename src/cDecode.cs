@@ -2210,7 +2210,7 @@ namespace DrareDor
 
 				if (sHex.Length >= 108 + offset + vistawireless + 18)
 				{
-					if (sHex.Substring(108 + offset + vistawireless, 18).ToUpper() == "53504143454A554D50") isMethod = true; //spadejump
+					if (sHex.Substring(108 + offset + vistawireless, 18).ToUpper() == "53504143454A554D50") isMethod = true; //spacejump
 				}
 
 				if (sHex.Length >= 108 + offset + vistawireless + 20)

@@ -121,16 +121,16 @@ namespace DrareDor
                 lvFiles.Columns.Add(resx.GetString("RES_2051"), lvFiles.Width - 25);
 
                 //load settings
-                cSettings s = new cSettings();
-                txtName.Text = s.loadSetting("name", "contact");
-                txtCompany.Text = s.loadSetting("company", "contact");
-                txtEmail.Text = s.loadSetting("email", "contact");
-                txtPhone.Text = s.loadSetting("phone", "contact");
+                cSettings settings = new cSettings();
+                txtName.Text = settings.loadSetting("name", "contact");
+                txtCompany.Text = settings.loadSetting("company", "contact");
+                txtEmail.Text = settings.loadSetting("email", "contact");
+                txtPhone.Text = settings.loadSetting("phone", "contact");
                 // A non-numeric saved value throws here. The catch then skips the team list and
                 // the port menu update.
-                mailport = Convert.ToInt32(s.loadSetting("mailport", "misc"));
+                mailport = Convert.ToInt32(settings.loadSetting("mailport", "misc"));
 
-                using (DataSet ds= s.getDataSet())
+                using (DataSet ds= settings.getDataSet())
                 {
                     //Check for and load team members
                     using (DataTableReader dr = ds.CreateDataReader(ds.Tables["team"]))
@@ -147,7 +147,7 @@ namespace DrareDor
                     }
                 }
 
-                s = null;
+                settings = null;
 
                 if (mailport == 25)
                 {
@@ -600,9 +600,9 @@ namespace DrareDor
                 mailport = 25;
                 mnuPort25.Checked = true;
                 mnuPort8889.Checked = false;
-                cSettings s = new cSettings();
-                s.saveSetting("25", "mailport", "misc");
-                s = null;
+                cSettings settings = new cSettings();
+                settings.saveSetting("25", "mailport", "misc");
+                settings = null;
             }
             catch (Exception ex)
             {
@@ -618,9 +618,9 @@ namespace DrareDor
                 mailport = 8889;
                 mnuPort8889.Checked = true;
                 mnuPort25.Checked = false;
-                cSettings s = new cSettings();
-                s.saveSetting("8889", "mailport", "misc");
-                s = null;
+                cSettings settings = new cSettings();
+                settings.saveSetting("8889", "mailport", "misc");
+                settings = null;
             }
             catch (Exception ex)
             {
@@ -711,11 +711,11 @@ namespace DrareDor
                 if (IsValidEmailAddress(txtEmail.Text))
                 {
                     //save settings
-                    cSettings s = new cSettings();
-                    s.saveSetting(txtName.Text, "name", "contact");
-                    s.saveSetting(txtCompany.Text, "company", "contact");
-                    s.saveSetting(txtEmail.Text, "email", "contact");
-                    s.saveSetting(txtPhone.Text, "phone", "contact");
+                    cSettings settings = new cSettings();
+                    settings.saveSetting(txtName.Text, "name", "contact");
+                    settings.saveSetting(txtCompany.Text, "company", "contact");
+                    settings.saveSetting(txtEmail.Text, "email", "contact");
+                    settings.saveSetting(txtPhone.Text, "phone", "contact");
 
                     // Tab indices 0, 1 and 2 are steps 1, 2 and 3.
                     tabWizard.SelectTab(1); //goto step 2
@@ -815,9 +815,9 @@ namespace DrareDor
                     lstEmailAddress.Items.Add(txtAddEmail.Text);
 
                     //save setting
-                    cSettings s = new cSettings();
-                    s.addTeamMember(txtAddEmail.Text);
-                    s = null;
+                    cSettings settings = new cSettings();
+                    settings.addTeamMember(txtAddEmail.Text);
+                    settings = null;
 
                     txtAddEmail.Clear();
                 }
@@ -846,11 +846,11 @@ namespace DrareDor
                 if (Answer == DialogResult.Yes)
                 {
                     //delete setting
-                    cSettings s = new cSettings();
+                    cSettings settings = new cSettings();
                     // The saved entry is deleted first, while SelectedItem still refers to the
                     // row; RemoveAt then drops it from the list.
-                    s.delTeamMember(lstEmailAddress.SelectedItem.ToString());
-                    s = null;
+                    settings.delTeamMember(lstEmailAddress.SelectedItem.ToString());
+                    settings = null;
 
                     lstEmailAddress.Items.RemoveAt(lstEmailAddress.SelectedIndex);
                 }

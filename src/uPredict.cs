@@ -388,8 +388,8 @@ namespace DrareDor
                 cboScenario.Items.Clear();
                 cboScenario.Sorted = true;
 
-                cSettings ms = new cSettings();
-                using (System.Data.DataSet ds = ms.getDataSet())
+                cSettings settings = new cSettings();
+                using (System.Data.DataSet ds = settings.getDataSet())
                 {
                     dr = ds.CreateDataReader(new DataTable[] { ds.Tables["scenarios"] });
 
@@ -563,8 +563,8 @@ namespace DrareDor
             ds.Tables[1].Columns.Add("Response Time", typeof(decimal));
 
             //get data from database
-            cSettings ms = new cSettings();
-            using (DataSet dataSet = ms.getDataSet())
+            cSettings settings = new cSettings();
+            using (DataSet dataSet = settings.getDataSet())
             {
                 DataTableReader tableReader = dataSet.CreateDataReader(new DataTable[] { dataSet.Tables["scenarios"] });
 
@@ -883,8 +883,8 @@ namespace DrareDor
                 gData.Cols["utilization"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
                 
                 //user specific
-                cSettings ms = new cSettings();
-                using (DataSet ds = ms.loadColumns("predict"))
+                cSettings settings = new cSettings();
+                using (DataSet ds = settings.loadColumns("predict"))
                 {
                     DataTableReader tableReader;
 
@@ -905,7 +905,7 @@ namespace DrareDor
                     tableReader.Close();
                 }
 
-                ms = null;
+                settings = null;
             }
             catch (Exception ex)
             {
@@ -982,13 +982,13 @@ namespace DrareDor
         {
             try
             {
-                cSettings ms = new cSettings();
-                ms.saveColumn(module, column, visible);
+                cSettings settings = new cSettings();
+                settings.saveColumn(module, column, visible);
 
                 // The setting is saved first. If saving throws, the grid's visibility is left
                 // unchanged.
                 gData.Cols[column].Visible = visible;
-                ms = null;
+                settings = null;
             }
             catch (Exception ex)
             {
@@ -1009,8 +1009,8 @@ namespace DrareDor
                 menuLatency.Text = resx.GetString("RES_0244");
                 menuUtilization.Text = resx.GetString("RES_0245");
 
-                cSettings ms = new cSettings();
-                using (DataSet ds = ms.loadColumns("predict"))
+                cSettings settings = new cSettings();
+                using (DataSet ds = settings.loadColumns("predict"))
                 {
                     DataTableReader tableReader;
 
@@ -1057,7 +1057,7 @@ namespace DrareDor
                     tableReader.Close();
                 }
 
-                ms = null;
+                settings = null;
             }
             catch (Exception ex)
             {

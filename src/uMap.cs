@@ -715,8 +715,8 @@ namespace DrareDor
 				gSegments.Cols["host2"].TextAlign = TextAlignEnum.LeftCenter;
 
 				// set column order and visibility
-				cSettings csets = new cSettings();
-				using(DataSet sCols = csets.loadColumns("map"))
+				cSettings settings = new cSettings();
+				using(DataSet sCols = settings.loadColumns("map"))
 				{
 					DataTableReader sReader = sCols.CreateDataReader(sCols.Tables["map"]);
 					if(sReader.HasRows)
@@ -732,7 +732,7 @@ namespace DrareDor
 					}
 					sReader.Close();
 				}
-				csets = null;
+				settings = null;
 			}
 			catch (Exception e)
 			{
@@ -745,8 +745,8 @@ namespace DrareDor
 			try
 			{
 				// set column visibility tags
-				cSettings csets = new cSettings();
-				using(DataSet sCols = csets.loadColumns("map"))
+				cSettings settings = new cSettings();
+				using(DataSet sCols = settings.loadColumns("map"))
 				{
 					DataTableReader sReader = sCols.CreateDataReader(sCols.Tables["map"]);
 					if(sReader.HasRows)
@@ -805,7 +805,7 @@ namespace DrareDor
 					}
 					sReader.Close();
 				}
-				csets = null;
+				settings = null;
 			}
 			catch (Exception e)
 			{
@@ -1056,10 +1056,10 @@ namespace DrareDor
 		{
 			try
 			{
-				cSettings csets = new cSettings();
-				csets.saveColumn(module, column, visible);
+				cSettings settings = new cSettings();
+				settings.saveColumn(module, column, visible);
 				gSegments.Cols[column].Visible = visible;
-				csets = null;
+				settings = null;
 			}
 			catch (Exception e)
 			{

@@ -504,12 +504,12 @@ namespace DrareDor
 				{
 					// Values come from hidden columns of the selected row. acknowledgement must
 					// convert to an unsigned 32-bit value and request_frame to an int.
-					uDecode c3 = new uDecode(gObjects.GetData(gObjects.Row,"filename").ToString(), null, true, Convert.ToUInt32(gObjects.GetData(gObjects.Row,"acknowledgement")), Convert.ToInt32(gObjects.GetData(gObjects.Row,"request_frame")));
-					fFrames c4 = new fFrames();
-					c4.Text = String.Format(resx.GetString("RES_0178"), gObjects.GetData(gObjects.Row, "object_name"));
-					c4.Controls.Add(c3);
-					c3.Dock = DockStyle.Fill;
-					c4.ShowDialog(this);
+					uDecode decode = new uDecode(gObjects.GetData(gObjects.Row,"filename").ToString(), null, true, Convert.ToUInt32(gObjects.GetData(gObjects.Row,"acknowledgement")), Convert.ToInt32(gObjects.GetData(gObjects.Row,"request_frame")));
+					fFrames fframes = new fFrames();
+					fframes.Text = String.Format(resx.GetString("RES_0178"), gObjects.GetData(gObjects.Row, "object_name"));
+					fframes.Controls.Add(decode);
+					decode.Dock = DockStyle.Fill;
+					fframes.ShowDialog(this);
 				}
 			}
 			catch(Exception ex)

@@ -1329,7 +1329,7 @@ namespace DrareDor
 								// Saved settings rows hold the column name at index 0, the
 								// position at index 1 and visibility at index 2. Moves are applied
 								// in the order the rows come back.
-								gFiles.Cols[dtr.GetValue(0).ToString()].Move((short)Convert.ToInt16(dtr.GetValue(1)));
+								gFiles.Cols[dtr.GetValue(0).ToString()].Move(Convert.ToInt16(dtr.GetValue(1)));
 								gFiles.Cols[dtr.GetValue(0).ToString()].Visible = Convert.ToBoolean(dtr.GetValue(2));
 							}
 						}

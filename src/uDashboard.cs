@@ -462,7 +462,7 @@ namespace DrareDor
 
 				Hashtable ht = new Hashtable();
 				// Error icon
-				ht.Add((int)1, iExtension.Images[0]);
+				ht.Add(1, iExtension.Images[0]);
 				// An error value of 1 shows the first image. Other values have no entry in this
 				// map.
 				gObjects.Cols["error"].ImageMap = ht;

@@ -876,7 +876,7 @@ namespace DrareDor
                             // Each saved row is name, position, visible. Moves are applied in
                             // reader order and each move shifts the columns in between, so the
                             // final layout depends on that order.
-                            gFrames.Cols[reader.GetValue(0).ToString()].Move((short)Convert.ToInt16(reader.GetValue(1)));
+                            gFrames.Cols[reader.GetValue(0).ToString()].Move(Convert.ToInt16(reader.GetValue(1)));
                             gFrames.Cols[reader.GetValue(0).ToString()].Visible = Convert.ToBoolean(reader.GetValue(2));
                         }
                     }
@@ -886,8 +886,8 @@ namespace DrareDor
 
                 Hashtable oHashtable = new Hashtable();
                 // Security values 16 and 116 both map to the sixth toolbar image.
-                oHashtable.Add((object)16, iToolbar.Images[5]);
-                oHashtable.Add((object)116, iToolbar.Images[5]);
+                oHashtable.Add(16, iToolbar.Images[5]);
+                oHashtable.Add(116, iToolbar.Images[5]);
                 gFrames.Cols["security"].ImageMap = oHashtable;
                 gFrames.Cols["security"].ImageAndText = false;
                 gFrames.Cols["security"].ImageAlign = ImageAlignEnum.CenterCenter;

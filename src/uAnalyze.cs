@@ -1648,14 +1648,14 @@ namespace DrareDor
 			{
 				sHexString.Trim();
 			
-				int sHexLength = sHexString.Length;
+				int iHexLength = sHexString.Length;
 			
 				byte chr = 0;
 
 				// This walks the hex two characters at a time, one byte each. Tab, CR, LF and
 				// 32..126 are copied as they are. Every other byte becomes '.' and skips the raw
 				// append through the continue. Example: "410D0A01" gives "A\r\n.".
-				for (int i = 0; i < sHexLength; i+= 2)
+				for (int i = 0; i < iHexLength; i+= 2)
 				{
 					chr = System.Convert.ToByte(sHexString.Substring(i, 2), 16);
 					switch(chr)

@@ -396,8 +396,8 @@ namespace DrareDor
             try
             {
                 FtpWebRequest r = (FtpWebRequest)WebRequest.Create(ftpServer);
-                NetworkCredential c1 = new NetworkCredential(username, password);
-                r.Credentials = c1;
+                NetworkCredential serverCredential = new NetworkCredential(username, password);
+                r.Credentials = serverCredential;
 
                 //upload each file in ListView
                 for (int i = 0; i < lvFiles.Items.Count; i++)
@@ -407,8 +407,8 @@ namespace DrareDor
                     // land on the same remote name. Example: C:\caps\a.pcap becomes "<ticks>
                     // a.pcap".
                     FtpWebRequest request = (FtpWebRequest)WebRequest.Create(ftpServer + "//" + DateTime.Now.Ticks + " " + Path.GetFileName(lvFiles.Items[i].Text));
-                    NetworkCredential c2 = new NetworkCredential(username, password);
-                    request.Credentials = c2;
+                    NetworkCredential credential = new NetworkCredential(username, password);
+                    request.Credentials = credential;
 
                     // KeepAlive false closes the control connection after each file. A null Proxy
                     // sends the request directly rather than through the default proxy. The login

@@ -562,7 +562,7 @@ namespace DrareDor
 
 			try
 			{
-				string cString = "";
+				string sAddresses = "";
 
 				if( sSegment == null )
 				{
@@ -590,18 +590,18 @@ namespace DrareDor
 					i ++;
 					// Each address is kept once, in order of first appearance. Commas mark both
 					// ends of an entry in the list.
-					if(!("," + cString).Contains("," + drv["ip1"].ToString() + ","))
-						cString = cString + drv["ip1"].ToString() + ",";
+					if(!("," + sAddresses).Contains("," + drv["ip1"].ToString() + ","))
+						sAddresses = sAddresses + drv["ip1"].ToString() + ",";
 
-					if(!("," + cString).Contains("," + drv["ip2"].ToString() + ","))
-						cString = cString + drv["ip2"].ToString() + ",";
+					if(!("," + sAddresses).Contains("," + drv["ip2"].ToString() + ","))
+						sAddresses = sAddresses + drv["ip2"].ToString() + ",";
 
 				}
 
-				// With no rows cString stays empty and Split yields one empty entry, so uIP always
+				// With no rows sAddresses stays empty and Split yields one empty entry, so uIP always
 				// has at least one element.
-				cString = cString.TrimEnd(',');
-				uIP = cString.Split(','); 
+				sAddresses = sAddresses.TrimEnd(',');
+				uIP = sAddresses.Split(','); 
 
 				cboMetric.Items.Add("Protocol");
 				cboMetric.Items.Add("Duration");

@@ -571,8 +571,8 @@ namespace DrareDor
 				// its visibility in field 2. They are applied after the defaults above, so they
 				// take precedence. Each Move shifts the other columns, so rows are applied in the
 				// order they are read.
-				cSettings ss = new cSettings(); 
-				using (DataSet ds = ss.loadColumns("rpterrors"))
+				cSettings settings = new cSettings(); 
+				using (DataSet ds = settings.loadColumns("rpterrors"))
 				{
 					System.Data.DataTableReader rd = ds.CreateDataReader(ds.Tables["rpterrors"]);
 
@@ -589,7 +589,7 @@ namespace DrareDor
 
 					rd.Close();
 				}
-				ss = null;
+				settings = null;
 
 				// Only an error value of 1 is mapped to an image in the error column.
 				System.Collections.Hashtable imageMap = new System.Collections.Hashtable();
@@ -796,8 +796,8 @@ namespace DrareDor
 				menuSequence.Text = resx.GetString("RES_0113");
 				menuAcknowledgement.Text = resx.GetString("RES_0114");
 
-				cSettings ss = new cSettings(); 
-				using (DataSet ds = ss.loadColumns("rpterrors"))
+				cSettings settings = new cSettings(); 
+				using (DataSet ds = settings.loadColumns("rpterrors"))
 				{
 					System.Data.DataTableReader rd = ds.CreateDataReader(ds.Tables["rpterrors"]);
 
@@ -895,7 +895,7 @@ namespace DrareDor
 
 					rd.Close();
 				}
-				ss = null;
+				settings = null;
 			}
 			catch (System.Exception ex)
 			{
@@ -1064,10 +1064,10 @@ namespace DrareDor
 		{
 			try
 			{
-				cSettings ss = new cSettings(); 
-				ss.saveColumn(module, column, visible);
+				cSettings settings = new cSettings(); 
+				settings.saveColumn(module, column, visible);
 				gData.Cols[column].Visible = visible;
-				ss = null;
+				settings = null;
 			}
 			catch (System.Exception ex)
 			{

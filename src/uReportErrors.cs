@@ -649,11 +649,11 @@ namespace DrareDor
 		{
 			try
 			{
-				ChartGroup grp = (ChartGroup)c1Chart1.ChartGroups.Group0;
-				ChartDataSeriesCollection serie = (ChartDataSeriesCollection)grp.ChartData.SeriesList;
+				ChartGroup grp = c1Chart1.ChartGroups.Group0;
+				ChartDataSeriesCollection seriesList = grp.ChartData.SeriesList;
 				// Drops the placeholder series that configureChart adds, so only per-error series
 				// remain.
-				serie.Clear();
+				seriesList.Clear();
 
 				// dv.Count is an upper bound on the number of distinct errors, so the arrays
 				// cannot overflow. Slots fill in order, so the first null slot marks the end of
@@ -690,7 +690,7 @@ namespace DrareDor
 				{
 					if (categories[i] != null)
 					{
-						C1.Win.C1Chart.ChartDataSeries dataSeries = serie.AddNewSeries();
+						C1.Win.C1Chart.ChartDataSeries dataSeries = seriesList.AddNewSeries();
 						dataSeries.Y.CopyDataIn(new double[]{values[i]});
 						dataSeries.Label = string.Format(resx.GetString("RES_0182"), values[i].ToString(), categories[i]);
 					}
@@ -698,7 +698,7 @@ namespace DrareDor
 
 				// With no error rows, the header switches to the empty-state text and the plot box
 				// is turned off.
-				if (serie.Count <= 0)
+				if (seriesList.Count <= 0)
 				{
 					c1Chart1.ChartArea.PlotArea.Boxed = false;
 					c1Chart1.Header.Text = resx.GetString("RES_0181");

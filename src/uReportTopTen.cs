@@ -1691,22 +1691,22 @@ namespace DrareDor
 				gData.Cols["acknowledgement"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
 
 				// set the defaults again
-				cSettings f = new cSettings();
+				cSettings settings = new cSettings();
 				// Columns absent from the saved set keep the defaults set above.
-				using (DataSet fds = f.loadColumns("rpttopten")) {
-					System.Data.DataTableReader t = fds.CreateDataReader(fds.Tables["rpttopten"]);
-					if (t.HasRows) {
-						while (t.Read()) {
+				using (DataSet ds = settings.loadColumns("rpttopten")) {
+					System.Data.DataTableReader reader = ds.CreateDataReader(ds.Tables["rpttopten"]);
+					if (reader.HasRows) {
+						while (reader.Read()) {
 							// Each saved row holds the column name, then its position, then its
 							// visibility. Moves are applied in reading order, so a later move can
 							// shift a column placed earlier.
-							gData.Cols[t.GetValue(0).ToString()].Move((Int16)Convert.ToInt16(t.GetValue(1)));
-							gData.Cols[t.GetValue(0).ToString()].Visible = Convert.ToBoolean(t.GetValue(2));
+							gData.Cols[reader.GetValue(0).ToString()].Move((Int16)Convert.ToInt16(reader.GetValue(1)));
+							gData.Cols[reader.GetValue(0).ToString()].Visible = Convert.ToBoolean(reader.GetValue(2));
 						}
 					}
-					t.Close();
+					reader.Close();
 				}
-				f = null;
+				settings = null;
 
                 // fixed error colum
 				Hashtable error = new Hashtable();
@@ -1910,12 +1910,12 @@ namespace DrareDor
 		private void setColumn(string module, string column, bool visible)
 		{
 			try {
-				cSettings ucs = new cSettings();
+				cSettings settings = new cSettings();
 				// The setting is saved before the grid changes. If saving throws, the column keeps
 				// its old visibility even though CheckOnClick has already toggled the menu check.
-				ucs.saveColumn(module,column,visible);
+				settings.saveColumn(module,column,visible);
 				gData.Cols[column].Visible = visible;
-				ucs = null;
+				settings = null;
 			}
 			catch (Exception exc)
 			{
@@ -1958,97 +1958,97 @@ namespace DrareDor
 				menuSequence.Text = resx.GetString("RES_0113");
 				menuAcknowledgement.Text = resx.GetString("RES_0114");
 
-                cSettings ucs = new cSettings();
-				using (DataSet ds = ucs.loadColumns("rpttopten")) {
-					System.Data.DataTableReader t = ds.CreateDataReader(ds.Tables["rpttopten"]);
-					if (t.HasRows) {
+                cSettings settings = new cSettings();
+				using (DataSet ds = settings.loadColumns("rpttopten")) {
+					System.Data.DataTableReader reader = ds.CreateDataReader(ds.Tables["rpttopten"]);
+					if (reader.HasRows) {
 						string sField;
-						while (t.Read()) {
-							sField = t.GetValue(0).ToString();
+						while (reader.Read()) {
+							sField = reader.GetValue(0).ToString();
 							switch (sField) {
 								case "extension":
 									// Setting Checked from code does not raise Click, so loading
 									// the menu writes no settings back.
-									menuType.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuType.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "object_name":
-									menuName.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuName.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "error":
-									menuError.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuError.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "error_code":
-									menuCode.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuCode.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "error_desc":
-									menuStatus.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuStatus.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "protocol":
-									menuProtocol.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuProtocol.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "size":
-									menuSize.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuSize.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "throughput":
-									menuThroughput.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuThroughput.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "duration_time":
-									menuTotalDuration.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuTotalDuration.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "server_time":
-									menuServerDuration.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuServerDuration.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "network_time":
-									menuNetworkDuration.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuNetworkDuration.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "total_frames":
-									menuTotalFrames.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuTotalFrames.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "request_frame":
-									menuRequestFrame.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuRequestFrame.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "response_frame":
-									menuResponseFrame.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuResponseFrame.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "request_start_time":
-									menuRequestStarted.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuRequestStarted.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "response_start_time":
-									menuResponseStarted.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuResponseStarted.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "response_end_time":
-									menuResponseEnded.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuResponseEnded.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "request_name":
-									menuRequestName.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuRequestName.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "request_ip":
-									menuRequestIP.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuRequestIP.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "request_port":
-									menuRequestPort.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuRequestPort.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "response_name":
-									menuResponseName.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuResponseName.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "response_ip":
-									menuResponseIP.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuResponseIP.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "response_port":
-									menuResponsePort.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuResponsePort.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "sequence":
-									menuSequence.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuSequence.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 								case "acknowledgement":
-									menuAcknowledgement.Checked = Convert.ToBoolean(t.GetValue(2));
+									menuAcknowledgement.Checked = Convert.ToBoolean(reader.GetValue(2));
 									break;
 							}
 						}
 					}
-					t.Close();
+					reader.Close();
 				}
-				ucs = null;
+				settings = null;
 			}
 			catch (Exception exc)
 			{

@@ -1603,16 +1603,16 @@ namespace DrareDor
 		{
 			try
 			{
-				cSettings c = new cSettings();
+				cSettings settings = new cSettings();
                 
 				// The setting is saved before the grid changes, so a failed save leaves the column
 				// as it was. The module key must match the one configureGrid and configureMenu
 				// load.
-				c.saveColumn(module, column, visible);
+				settings.saveColumn(module, column, visible);
 			
 				gData.Cols[column].Visible = visible;
 
-				c = null;
+				settings = null;
 			}
 			catch(Exception exc)
 			{
@@ -1750,27 +1750,27 @@ namespace DrareDor
                 gData.Cols["sequence"].TextAlign            = TextAlignEnum.RightCenter;
                 gData.Cols["acknowledgement"].TextAlign     = TextAlignEnum.RightCenter;
 
-				cSettings c = new cSettings();
+				cSettings settings = new cSettings();
 
-				using(DataSet ds = c.loadColumns("rptobjthru"))
+				using(DataSet ds = settings.loadColumns("rptobjthru"))
 				{
-					DataTableReader dt = ds.CreateDataReader(ds.Tables["rptobjthru"]);
+					DataTableReader reader = ds.CreateDataReader(ds.Tables["rptobjthru"]);
 
-					if(dt.HasRows)
-						while(dt.Read())
+					if(reader.HasRows)
+						while(reader.Read())
 						{
 							// Each stored row holds the column name, position and visibility in
 							// fields 0, 1 and 2. Moves are applied in row order, so a later move
 							// can shift a column placed earlier. Each stored name must be one of
 							// those assigned above.
-							gData.Cols[dt.GetValue(0).ToString()].Move(Convert.ToInt16(dt.GetValue(1)));
-							gData.Cols[dt.GetValue(0).ToString()].Visible = Convert.ToBoolean(dt.GetValue(2));
+							gData.Cols[reader.GetValue(0).ToString()].Move(Convert.ToInt16(reader.GetValue(1)));
+							gData.Cols[reader.GetValue(0).ToString()].Visible = Convert.ToBoolean(reader.GetValue(2));
 						}
 				
-					dt.Close();
+					reader.Close();
 				}
 				
-				c = null;
+				settings = null;
 
 				Hashtable	hash = new Hashtable();
 
@@ -1855,103 +1855,103 @@ namespace DrareDor
 
 				#endregion
 
-				cSettings c = new cSettings();
+				cSettings settings = new cSettings();
 
-				using(DataSet ds = c.loadColumns("rptobjthru"))
+				using(DataSet ds = settings.loadColumns("rptobjthru"))
 				{
-					DataTableReader dt = ds.CreateDataReader(ds.Tables["rptobjthru"]);
+					DataTableReader reader = ds.CreateDataReader(ds.Tables["rptobjthru"]);
 
-					if(dt.HasRows)
-						while(dt.Read())
+					if(reader.HasRows)
+						while(reader.Read())
 						{
-							string s = dt.GetValue(0).ToString();
+							string s = reader.GetValue(0).ToString();
 				
 							// Names not listed here leave the menu unchanged. The columns
 							// themselves were already shown or hidden in configureGrid.
 							switch(s)
 							{
 								case "extension":
-									menuType.Checked				= Convert.ToBoolean(dt.GetValue(2));
+									menuType.Checked				= Convert.ToBoolean(reader.GetValue(2));
 									break;
                                 case "object_name":
-                                    menuName.Checked                = Convert.ToBoolean(dt.GetValue(2));
+                                    menuName.Checked                = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "error":
-                                    menuError.Checked               = Convert.ToBoolean(dt.GetValue(2));
+                                    menuError.Checked               = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "error_code":
-                                    menuCode.Checked                = Convert.ToBoolean(dt.GetValue(2));
+                                    menuCode.Checked                = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "error_desc":
-                                    menuStatus.Checked              = Convert.ToBoolean(dt.GetValue(2));
+                                    menuStatus.Checked              = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "protocol":
-                                    menuProtocol.Checked            = Convert.ToBoolean(dt.GetValue(2));
+                                    menuProtocol.Checked            = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "size":
-                                    menuSize.Checked                = Convert.ToBoolean(dt.GetValue(2));
+                                    menuSize.Checked                = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "throughput":
-                                    menuThroughput.Checked          = Convert.ToBoolean(dt.GetValue(2));
+                                    menuThroughput.Checked          = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "duration_time":
-                                    menuTotalDuration.Checked       = Convert.ToBoolean(dt.GetValue(2));
+                                    menuTotalDuration.Checked       = Convert.ToBoolean(reader.GetValue(2));
                                     break;
 							    case "server_time":
-                                    menuServerDuration.Checked      = Convert.ToBoolean(dt.GetValue(2));
+                                    menuServerDuration.Checked      = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "network_time":
-                                    menuNetworkDuration.Checked     = Convert.ToBoolean(dt.GetValue(2));
+                                    menuNetworkDuration.Checked     = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "total_frames":
-                                    menuTotalFrames.Checked         = Convert.ToBoolean(dt.GetValue(2));
+                                    menuTotalFrames.Checked         = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "request_frame":
-                                    menuRequestFrame.Checked        = Convert.ToBoolean(dt.GetValue(2));
+                                    menuRequestFrame.Checked        = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "response_frame":
-                                    menuResponseFrame.Checked       = Convert.ToBoolean(dt.GetValue(2));
+                                    menuResponseFrame.Checked       = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "request_start_time":
-                                    menuRequestStarted.Checked      = Convert.ToBoolean(dt.GetValue(2));
+                                    menuRequestStarted.Checked      = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "response_start_time":
-                                    menuResponseStarted.Checked     = Convert.ToBoolean(dt.GetValue(2));
+                                    menuResponseStarted.Checked     = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "response_end_time":
-                                    menuResponseEnded.Checked       = Convert.ToBoolean(dt.GetValue(2));
+                                    menuResponseEnded.Checked       = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "request_name":
-                                    menuRequestName.Checked         = Convert.ToBoolean(dt.GetValue(2));
+                                    menuRequestName.Checked         = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "request_ip":
-                                    menuRequestIP.Checked           = Convert.ToBoolean(dt.GetValue(2));
+                                    menuRequestIP.Checked           = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "request_port":
-                                    menuRequestPort.Checked         = Convert.ToBoolean(dt.GetValue(2));
+                                    menuRequestPort.Checked         = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "response_name":
-                                    menuResponseName.Checked        = Convert.ToBoolean(dt.GetValue(2));
+                                    menuResponseName.Checked        = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "response_ip":
-                                    menuResponseIP.Checked          = Convert.ToBoolean(dt.GetValue(2));
+                                    menuResponseIP.Checked          = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "response_port":
-                                    menuResponsePort.Checked        = Convert.ToBoolean(dt.GetValue(2));
+                                    menuResponsePort.Checked        = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "sequence":
-                                    menuSequence.Checked            = Convert.ToBoolean(dt.GetValue(2));
+                                    menuSequence.Checked            = Convert.ToBoolean(reader.GetValue(2));
                                     break;
                                 case "acknowledgement":
-                                    menuAcknowledgement.Checked     = Convert.ToBoolean(dt.GetValue(2));
+                                    menuAcknowledgement.Checked     = Convert.ToBoolean(reader.GetValue(2));
                                     break;
 							}
 						}
 				
-					dt.Close();
+					reader.Close();
 				}
 
-				c = null;
+				settings = null;
 			}
 			catch(Exception exc)
 			{

@@ -1700,7 +1700,7 @@ namespace DrareDor
 							// Each saved row holds the column name, then its position, then its
 							// visibility. Moves are applied in reading order, so a later move can
 							// shift a column placed earlier.
-							gData.Cols[reader.GetValue(0).ToString()].Move((Int16)Convert.ToInt16(reader.GetValue(1)));
+							gData.Cols[reader.GetValue(0).ToString()].Move(Convert.ToInt16(reader.GetValue(1)));
 							gData.Cols[reader.GetValue(0).ToString()].Visible = Convert.ToBoolean(reader.GetValue(2));
 						}
 					}
@@ -1888,7 +1888,7 @@ namespace DrareDor
 					// This maps an X value to a vertical pixel, measured up from the bottom of the
 					// axis rectangle. With Bottom 200, Height 150, Min 0, Max 10 and a value of 4,
 					// y is 200 - 150*4/10 = 140.
-					int y = (int)Math.Round((double)rcAxis.Bottom - (double)rcAxis.Height * ((double)lb.NumericValue - (double)ax.Min) / ((double)ax.Max - (double)ax.Min));
+					int y = (int)Math.Round((double)rcAxis.Bottom - (double)rcAxis.Height * (lb.NumericValue - ax.Min) / (ax.Max - ax.Min));
 					// A label is drawn only if it sits at least 1.1 font heights from the last one
 					// drawn. A firstCoord of 0 means nothing has been drawn yet.
 					if (firstCoord == 0 || Math.Abs(firstCoord - y) >= minSep)

@@ -1772,28 +1772,28 @@ namespace DrareDor
 				
 				settings = null;
 
-				Hashtable	hash = new Hashtable();
+				Hashtable	imageMap = new Hashtable();
 
 				// Only a cell value equal to 1 maps to an image, which is image 0.
-				hash.Add(1, iExtension.Images[0]);
+				imageMap.Add(1, iExtension.Images[0]);
 				
-				gData.Cols["error"].ImageMap		= hash;
+				gData.Cols["error"].ImageMap		= imageMap;
 				gData.Cols["error"].ImageAndText	= false;
 				gData.Cols["error"].ImageAlign		= ImageAlignEnum.CenterCenter;
 
 				// These strings must follow the order of the images in iExtension. Entry 0 uses
 				// the same image as the error column.
 				string[] ext = {"error", "text/html", "text/css", "text/xml", "image/jpeg", "image/gif", "application/x-javascript", "sql", "application/x-shockwave-flash", "image/x-icon", "application/x-pointplus", "text/plain", "image/png", "unknown", "application/x-msdownload", "audio/x-wav", "text/x-component", "pop3"};
-				Hashtable	hash1 = new Hashtable();
+				Hashtable	extImageMap = new Hashtable();
 
 				// Image i is keyed by ext[i], so ext needs at least as many entries as the image
 				// list holds (18 here, indices 0 to 17). The entries must also be distinct,
 				// because Hashtable.Add throws on a duplicate key. A cell's text must match a key
 				// exactly, including case, to get an icon.
 				for(int i = 0; i < iExtension.Images.Count; i++)
-					hash1.Add(ext[i], iExtension.Images[i]);
+					extImageMap.Add(ext[i], iExtension.Images[i]);
 				
-				gData.Cols["extension"].ImageMap		= hash1;
+				gData.Cols["extension"].ImageMap		= extImageMap;
 				gData.Cols["extension"].ImageAndText	= false;
 				gData.Cols["extension"].ImageAlign		= ImageAlignEnum.CenterCenter;
 

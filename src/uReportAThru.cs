@@ -607,8 +607,8 @@ namespace DrareDor
 					series1.SymbolStyle.Shape = SymbolShapeEnum.None;
 					// X is the second offset t from the first frame, and Y is the same KB value
 					// written to the throughput column.
-					Array xdata = Array.CreateInstance(typeof(double), Convert.ToInt32(duration + 1));
-					Array ydata = Array.CreateInstance(typeof(double), Convert.ToInt32(duration + 1));
+					Array xdata = Array.CreateInstance(typeof(double), duration + 1);
+					Array ydata = Array.CreateInstance(typeof(double), duration + 1);
 					for (Int32 t = 0; t <= duration; t++)
 					{
 						// add value to dataset
@@ -620,7 +620,7 @@ namespace DrareDor
 						row["host2"] = drv["host2"].ToString();
 						row["ip2"] = drv["ip2"].ToString();
 						row["timeline"] = t;
-						row["arrival"] = Convert.ToDateTime(per_second_timestamp[t]);
+						row["arrival"] = per_second_timestamp[t];
 						row["size"] = Convert.ToDouble(per_second_size[t]);
 						// Bytes in the second divided by 1024. For example, 3072 bytes gives 3.0,
 						// which the grid shows through the "#,##0.0 KB/s" format.

@@ -570,7 +570,7 @@ namespace DrareDor
 
 				// Configure Chart
 				ChartDataSeriesCollection seriesCollection = c1Chart1.ChartGroups[0].ChartData.SeriesList;
-				Int32 series = 0;
+				Int32 seriesIndex = 0;
 				seriesCollection.Clear();
 
 				// If the view holds no pairs, the chart ends with no series and the grid with no
@@ -633,13 +633,13 @@ namespace DrareDor
 					}
 
 					// add series
-					ChartDataSeries ser = c1Chart1.ChartGroups.ChartGroupsCollection[0].ChartData.SeriesList[series];
+					ChartDataSeries ser = c1Chart1.ChartGroups.ChartGroupsCollection[0].ChartData.SeriesList[seriesIndex];
 					ser.X.CopyDataIn(xdata);
 					ser.Y.CopyDataIn(ydata); 
 					// The legend text is the segment, so pairs within one segment show the same
 					// label.
 					ser.Label = drv["segment"].ToString();
-					series = series + 1;
+					seriesIndex = seriesIndex + 1;
 				}                
 
 				// set up grid

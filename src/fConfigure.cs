@@ -357,8 +357,8 @@ namespace DrareDor {
 				this.lvUserDefined.Items.Clear();
 
 				// Get the dataset
-				cSettings awss = new cSettings();
-				using (DataSet dsPorts = awss.getDataSet()) {
+				cSettings settings = new cSettings();
+				using (DataSet dsPorts = settings.getDataSet()) {
 					using (DataTableReader dtrPorts = dsPorts.CreateDataReader(dsPorts.Tables["ports"])) {
 						if (dtrPorts.HasRows) {
 							while(dtrPorts.Read ()) {
@@ -375,7 +375,7 @@ namespace DrareDor {
 						dtrPorts.Close();
 					}
 				}
-				awss = null;
+				settings = null;
 				
 				// This sorts by item text as strings, so "1000" comes before "80". With Sorting
 				// set, items added later are placed in the same order.
@@ -417,11 +417,11 @@ namespace DrareDor {
 				}
 
 				// Call the cSettings class
-				cSettings awss = new cSettings();
-				awss.addUserDefinedPorts(this.sconn.userPort, this.sconn.userProtocol);
+				cSettings settings = new cSettings();
+				settings.addUserDefinedPorts(this.sconn.userPort, this.sconn.userProtocol);
 				
 				// Clean up
-				awss = null;
+				settings = null;
 				ports = null;
 				protocols = null;
 			} catch (System.Exception err) {

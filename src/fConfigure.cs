@@ -392,14 +392,13 @@ namespace DrareDor {
 				string ports = null;
 				string protocols = null;
 				int i;
-				// The local names are crossed: protocols collects each item's port text and ports
-				// collects its protocol. The Split calls below cross them back, so userPort ends
-				// up holding port numbers and userProtocol holds protocol names, index for index.
+				// ports collects each item's port text and protocols its protocol, so userPort
+				// holds port numbers and userProtocol protocol names, index for index.
 				for (i = 0; i < this.lvUserDefined.Items.Count;i++) {
 					// A null string concatenates as empty, so the first pass yields "80," rather
 					// than failing. Two rows give "80,8080,".
-					protocols = protocols + this.lvUserDefined.Items[i].Text + ",";
-					ports = ports + this.lvUserDefined.Items[i].SubItems[1].Text + ",";
+					ports = ports + this.lvUserDefined.Items[i].Text + ",";
+					protocols = protocols + this.lvUserDefined.Items[i].SubItems[1].Text + ",";
 				}
 				// Get rid of the last comma
 				if (this.lvUserDefined.Items.Count > 0) {
@@ -407,8 +406,8 @@ namespace DrareDor {
 					// entries and not three.
 					ports = ports.Trim(',');
 					protocols = protocols.Trim(',');
-					this.sconn.userProtocol = ports.Split(',');
-					this.sconn.userPort = protocols.Split(',');
+					this.sconn.userProtocol = protocols.Split(',');
+					this.sconn.userPort = ports.Split(',');
 				} else {
 					// With no user rows, both arrays are null, and nulls are what get passed on to
 					// be saved.

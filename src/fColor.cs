@@ -110,8 +110,8 @@ namespace DrareDor
 					return;
 				}
 
-				cSettings CSettings = new cSettings();
-				using(DataSet myDataSet = CSettings.loadColors()){
+				cSettings settings = new cSettings();
+				using(DataSet myDataSet = settings.loadColors()){
 
 					foreach(DataRow row in myDataSet.Tables["colors"].Rows){
 						// The comparison is case-insensitive and ignores surrounding spaces,
@@ -124,9 +124,9 @@ namespace DrareDor
 					}
 					// ToArgb keeps the alpha byte, so opaque red is stored as -65536 (0xFFFF0000).
 					// refreshColors turns it back with Color.FromArgb.
-					CSettings.addColor(txtProtocol.Text.Trim().ToUpper(),Convert.ToInt32(lblColor.BackColor.ToArgb()));
+					settings.addColor(txtProtocol.Text.Trim().ToUpper(),Convert.ToInt32(lblColor.BackColor.ToArgb()));
 				}
-				CSettings = null;
+				settings = null;
 				txtProtocol.Clear();
 				// Put the prompt text back so the next Add is refused until a new colour is
 				// picked.
@@ -157,8 +157,8 @@ namespace DrareDor
 				// Start the dialog at the selected row's current colour.
 				cDialog.Color = gProtocol.GetCellStyle(gProtocol.Row,0).BackColor;
 				if(cDialog.ShowDialog() == DialogResult.OK){
-					cSettings CSettings = new cSettings();
-					CSettings.editColor(gProtocol.GetDataDisplay(gProtocol.Row,0).Replace("'","''"),Convert.ToInt32(cDialog.Color.ToArgb()));
+					cSettings settings = new cSettings();
+					settings.editColor(gProtocol.GetDataDisplay(gProtocol.Row,0).Replace("'","''"),Convert.ToInt32(cDialog.Color.ToArgb()));
 					// Recolour the row's style in place instead of reloading the grid, so the
 					// selected row stays where it is.
 					gProtocol.GetCellStyle(gProtocol.Row,0).BackColor = cDialog.Color;
@@ -175,9 +175,9 @@ namespace DrareDor
 				DialogResult dialogResult = MessageBox.Show(this,string.Format(resx.GetString("RES_0608"),gProtocol.GetDataDisplay(gProtocol.Row,0)),
 					resx.GetString("RES_0609"),MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
 				if (dialogResult == DialogResult.Yes){		
-					cSettings CSettings = new cSettings();
-					CSettings.delColor(gProtocol.GetDataDisplay(gProtocol.Row,0).Replace("'","''"));
-					CSettings = null;
+					cSettings settings = new cSettings();
+					settings.delColor(gProtocol.GetDataDisplay(gProtocol.Row,0).Replace("'","''"));
+					settings = null;
 					refreshColors();
 				}
 			}catch(Exception ex){

@@ -124,7 +124,7 @@ namespace DrareDor
 					}
 					// ToArgb keeps the alpha byte, so opaque red is stored as -65536 (0xFFFF0000).
 					// refreshColors turns it back with Color.FromArgb.
-					settings.addColor(txtProtocol.Text.Trim().ToUpper(),Convert.ToInt32(lblColor.BackColor.ToArgb()));
+					settings.addColor(txtProtocol.Text.Trim().ToUpper(),lblColor.BackColor.ToArgb());
 				}
 				settings = null;
 				txtProtocol.Clear();
@@ -158,7 +158,7 @@ namespace DrareDor
 				cDialog.Color = gProtocol.GetCellStyle(gProtocol.Row,0).BackColor;
 				if(cDialog.ShowDialog() == DialogResult.OK){
 					cSettings settings = new cSettings();
-					settings.editColor(gProtocol.GetDataDisplay(gProtocol.Row,0).Replace("'","''"),Convert.ToInt32(cDialog.Color.ToArgb()));
+					settings.editColor(gProtocol.GetDataDisplay(gProtocol.Row,0).Replace("'","''"),cDialog.Color.ToArgb());
 					// Recolour the row's style in place instead of reloading the grid, so the
 					// selected row stays where it is.
 					gProtocol.GetCellStyle(gProtocol.Row,0).BackColor = cDialog.Color;
@@ -205,7 +205,7 @@ namespace DrareDor
 						// Each protocol gets its own style named after it, so every row keeps its
 						// own colour. Changing one style's BackColor recolours only that row.
 						gProtocol.Styles.Add(row[0].ToString());
-						gProtocol.Styles[(string)row[0].ToString()].BackColor = Color.FromArgb(Convert.ToInt32(row[1].ToString()));
+						gProtocol.Styles[row[0].ToString()].BackColor = Color.FromArgb(Convert.ToInt32(row[1].ToString()));
 						gProtocol.SetCellStyle(count,0,gProtocol.Styles[row[0].ToString()]);
 						count++;
 					}

@@ -268,9 +268,9 @@ namespace DrareDor
 				DialogResult result = MessageBox.Show(this,"Are you sure you want to delete this scenario: "+this.cboScenario.Text+" ?","Delete Scenario",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2);
 				if (result == DialogResult.Yes)
 				{
-					cSettings cls = new cSettings();
-					cls.delScenario(this.cboScenario.Text);
-					cls = null;
+					cSettings settings = new cSettings();
+					settings.delScenario(this.cboScenario.Text);
+					settings = null;
 					
 					// re-configure main form
 					configureScenarios("");
@@ -323,10 +323,10 @@ namespace DrareDor
 				this.cboScenario.Sorted = true;
 
 				// get XML scenario list
-				cSettings cls = new cSettings();
+				cSettings settings = new cSettings();
 				// The scenarios table holds several rows per scenario, so a value already listed
 				// is skipped and each distinct value of the first column is added once.
-				using (DataSet settingsDS = cls.getDataSet())
+				using (DataSet settingsDS = settings.getDataSet())
 					using (DataTableReader dr = settingsDS.CreateDataReader(settingsDS.Tables["scenarios"]))
 						if (dr.HasRows)
 							while (dr.Read())
@@ -341,7 +341,7 @@ namespace DrareDor
 								}
 
 				// clean-up
-				cls = null;
+				settings = null;
 
 
 				// set the combo to the selected value passed
@@ -363,8 +363,8 @@ namespace DrareDor
 			try
 			{
 				// get the xml object
-				cSettings cls = new cSettings();
-				using (DataSet settingsDS = cls.getDataSet())
+				cSettings settings = new cSettings();
+				using (DataSet settingsDS = settings.getDataSet())
 				{
 					// filter dataset based upon criteria
 					DataView dv = settingsDS.Tables["scenarios"].DefaultView;
@@ -398,7 +398,7 @@ namespace DrareDor
 				}
 
 				// clean-up
-				cls = null;
+				settings = null;
 			}
 			catch (Exception fe)
 			{
@@ -436,9 +436,9 @@ namespace DrareDor
 				DialogResult result = MessageBox.Show(this,"Are you sure you want to delete this user connection: "+this.gData.GetDataDisplay(this.gData.Row,"connection")+" ?","Delete User Connection",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2);
 				if (result == DialogResult.Yes)
 				{
-					cSettings cls = new cSettings();
-					cls.deleteUserConnection(this.gData.GetDataDisplay(this.gData.Row, "name"), this.gData.GetDataDisplay(this.gData.Row, "connection"));
-					cls = null;
+					cSettings settings = new cSettings();
+					settings.deleteUserConnection(this.gData.GetDataDisplay(this.gData.Row, "name"), this.gData.GetDataDisplay(this.gData.Row, "connection"));
+					settings = null;
 					
 					// re-configure main form
 					configureItems(cboScenario.Text);

@@ -107,9 +107,9 @@ namespace DrareDor
 					MessageBox.Show(this, resx.GetString(refusal), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
-				cSettings cls = new cSettings();
-				cls.saveUserConnection(scenarioName(), txtConnection.Text.Trim(), Convert.ToInt32(txtBandwidth.Text), Convert.ToInt32(txtLatency.Text), Convert.ToInt32(txtUtilization.Text), connection);
-				cls = null;
+				cSettings settings = new cSettings();
+				settings.saveUserConnection(scenarioName(), txtConnection.Text.Trim(), Convert.ToInt32(txtBandwidth.Text), Convert.ToInt32(txtLatency.Text), Convert.ToInt32(txtUtilization.Text), connection);
+				settings = null;
 				this.DialogResult = DialogResult.OK;
 			}
 			catch (Exception fe)

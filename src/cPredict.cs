@@ -13,11 +13,11 @@ namespace DrareDor
         public double CalculateEstimatedResponseTime(double dDataSize, double dRoundtrips, double dCurrentResponseTime, double dCurrentBandwidth, double dCurrentLatency, double dTargetBandwidth, double dTargetLatency, double dAdjustedBandwidth)
         {
 
-            double serverCapture = dDataSize * 8 / (dCurrentBandwidth * 1024 * dAdjustedBandwidth);
+            double bandwidthCapture = dDataSize * 8 / (dCurrentBandwidth * 1024 * dAdjustedBandwidth);
             double roundtripCapture = dRoundtrips * dCurrentLatency * GetAdjustedLatency(dCurrentLatency);
             // Server time is the measured response minus the current bandwidth and round-trip
             // delays. It is clamped at zero so it never goes negative.
-            double serverProcess = dCurrentResponseTime - (serverCapture + roundtripCapture / 1000);
+            double serverProcess = dCurrentResponseTime - (bandwidthCapture + roundtripCapture / 1000);
             if (serverProcess <= 0)
             {
                 serverProcess = 0;

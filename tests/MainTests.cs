@@ -149,13 +149,19 @@ namespace DrareDor.Tests
 			fMain main = Ui.Start();
 			Ui.Import(main, Capture("main_close.pcap"));
 			Tree(main).SelectedNode = Node(main, "main_close.pcap").Nodes[1];
+			Click(main, "menuDashboard_Click");
 			Click(main, "menuMap_Click");
 			Answer(DialogResult.Yes, () => Click(main, "menuCloseFile_Click"), "MessageBoxForm");
 			Assert.DoesNotContain("main_close.pcap", Tree(main).Nodes.Cast<TreeNode>().Select(n => n.Text));
 			Assert.Null(Singleton.GetSingleton().ds.Tables["main_close.pcap_segments"]);
-			Assert.Equal(2, Tabs(main));
-			//## The strip's close closes the selected view, the map, and leaves the other open
-			Ui.Field<Panel>(main, "panel1").Controls.OfType<Button>().Single().PerformClick();
+			Assert.Equal(3, Tabs(main));
+			//## The strip's close closes the selected view: the map after the dashboard shows at once, then the map goes
+			Button close = Ui.Field<Panel>(main, "panel1").Controls.OfType<Button>().Single();
+			TabControl strip = Ui.Field<Panel>(main, "panel1").Controls.OfType<TabControl>().Single();
+			strip.SelectedIndex = 1;
+			close.PerformClick();
+			Assert.True(strip.SelectedTab.Visible && strip.SelectedTab.Controls[0] is uMap && strip.SelectedTab.Controls[0].Visible);
+			close.PerformClick();
 			Assert.IsType<uWelcome>(Ui.Field<SandDockManager>(main, "sandDockManager1").Documents.Single().Controls[0]);
 			Click(main, "menuClose_Click");
 			Assert.Equal(0, Tabs(main));

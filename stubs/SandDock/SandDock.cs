@@ -45,6 +45,8 @@ namespace TD.SandDock
 		internal void Close(DockControl document)
 		{
 			tabs.TabPages.Remove(document);
+			// Mono's TabControl selects the tab after a removed selected one without showing its page.
+			if (tabs.SelectedTab != null) tabs.SelectedTab.Show();
 			document.Dispose();
 			tabs.Visible = close.Visible = tabs.TabPages.Count > 0;
 		}
